@@ -1,0 +1,15 @@
+namespace LORVOTRO.ArabicBible.Patterns
+{
+	/// <summary>
+	/// State a screen reports while loading or working.
+	/// </summary>
+	public enum ViewStatus
+	{
+		Ready,
+		Busy,
+		/// <summary>
+		/// Marks a change that should not be passed on to the screen's listeners.
+		/// </summary>
+		DoNotBubble
+	}
+}
