@@ -5,7 +5,6 @@ using LORVOTRO.ArabicBible.Interfaces;
 using CYRITRA.Common.Interfaces;
 using CYRITRA.Common.Helpers;
 using LORVOTRO.ArabicBible.Delegates;
-using LORVOTRO.ArabicBible.ObjectFactory;
 using LORVOTRO.ArabicBible.Core;
 
 namespace LORVOTRO.ArabicBible.Patterns

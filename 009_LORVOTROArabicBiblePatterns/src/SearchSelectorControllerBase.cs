@@ -1,4 +1,3 @@
-using LORVOTRO.ArabicBible.ObjectFactory;
 using LORVOTRO.ArabicBible.Interfaces;
 
 namespace LORVOTRO.ArabicBible.Patterns

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using LORVOTRO.ArabicBible.Core;
 using LORVOTRO.ArabicBible.Interfaces;
-using LORVOTRO.ArabicBible.ObjectFactory;
 
 namespace LORVOTRO.ArabicBible.Patterns
 {

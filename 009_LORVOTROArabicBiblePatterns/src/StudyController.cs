@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using LORVOTRO.ArabicBible.Delegates;
 using LORVOTRO.ArabicBible.Interfaces;
-using LORVOTRO.ArabicBible.ObjectFactory;
 using LORVOTRO.ArabicBible.Core;
 using CYRITRA.Common.Helpers;
 using CYRITRA.Common.Interfaces;

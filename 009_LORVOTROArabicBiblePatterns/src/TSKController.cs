@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LORVOTRO.ArabicBible.Delegates;
 using LORVOTRO.ArabicBible.Interfaces;
-using LORVOTRO.ArabicBible.ObjectFactory;
 using LORVOTRO.ArabicBible.Core;
 using CYRITRA.Common.Helpers;
 using CYRITRA.Common.Interfaces;

@@ -10,6 +10,13 @@ namespace LORVOTRO.ArabicBible.Patterns
 		/// <summary>
 		/// Marks a change that should not be passed on to the screen's listeners.
 		/// </summary>
-		DoNotBubble
+		DoNotBubble,
+		// Other names the screens use for the same two states.
+		Idle = Ready,
+		Full = Ready,
+		None = Ready,
+		ReadyForReading = Ready,
+		Initializing = Busy,
+		Loading = Busy
 	}
 }

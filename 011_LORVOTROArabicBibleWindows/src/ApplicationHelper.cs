@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using LORVOTRO.ArabicBible.Core;
-using LORVOTRO.ArabicBible.Objects;
 using LORVOTRO.ArabicBible.Patterns;
 
 using CYRITRA.Common;

@@ -70,7 +70,7 @@ namespace LORVOTRO.ArabicBible.Windows
             _view = view;
             _view.ViewClosing += new EventHandler(OnViewClosing);
             // The searcher is created once here and reused for every SearchSuggest call.
-            _bibleSearcher = ObjectFactory.ObjectFactory.GetBibleSearcher();
+            _bibleSearcher = ObjectFactory.GetBibleSearcher();
         }
         #endregion
 
@@ -88,11 +88,11 @@ namespace LORVOTRO.ArabicBible.Windows
             ShowSplashScreen();
 
             NotifySubscriber("Loading Bible database...");
-            _bibleDataSource = ObjectFactory.ObjectFactory.GetBibleDataSource();
+            _bibleDataSource = ObjectFactory.GetBibleDataSource();
             NotifySubscriber("Loading Bible dictionary...");
             // The return value is discarded. The call is made only so the dictionary loads while
             // the splash is still visible.
-            ObjectFactory.ObjectFactory.GetBibleDictionary(); // Enforce loading dictionary
+            ObjectFactory.GetBibleDictionary(); // Enforce loading dictionary
             _view.ShowSearchableVersions(GetSearchableVersions());
             _view.ShowSearchTypes(_bibleDataSource.GetSearchTypes());
             _view.ShowBookTypes(_bibleDataSource.GetBookTypes());
@@ -131,7 +131,7 @@ namespace LORVOTRO.ArabicBible.Windows
             // Blank or whitespace-only text opens no form. A null textToFind would throw here.
             if (textToFind.Trim() != String.Empty)
             {
-                ApplicationHelper.OpenForm(ObjectFactory.ObjectFactory.GetSearchResultForm(version, bookType, textToFind, searchType), _view.ParentContainer);
+                ApplicationHelper.OpenForm(ObjectFactory.GetSearchResultForm(version, bookType, textToFind, searchType), _view.ParentContainer);
             }
         }
 
@@ -155,7 +155,7 @@ namespace LORVOTRO.ArabicBible.Windows
         /// </summary>
         public void OpenReadForm()
         {
-            FormRead readForm = ObjectFactory.ObjectFactory.GetReadForm();
+            FormRead readForm = ObjectFactory.GetReadForm();
             // Wiring must happen before the form is opened. WireEditorEvents walks the existing
             // MDI children, so the new form does not yet pair with itself.
             this.WireEditorEvents(readForm);
@@ -167,7 +167,7 @@ namespace LORVOTRO.ArabicBible.Windows
         /// </summary>
         public void OpenIntroFrom()
         {
-            ApplicationHelper.OpenForm(ObjectFactory.ObjectFactory.GetIntroForm(), _view.ParentContainer);
+            ApplicationHelper.OpenForm(ObjectFactory.GetIntroForm(), _view.ParentContainer);
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace LORVOTRO.ArabicBible.Windows
         /// </summary>
         public void OpenKamousForm()
         {
-            ApplicationHelper.OpenForm(ObjectFactory.ObjectFactory.GetKamousForm(), _view.ParentContainer);
+            ApplicationHelper.OpenForm(ObjectFactory.GetKamousForm(), _view.ParentContainer);
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace LORVOTRO.ArabicBible.Windows
         /// </summary>
         public void OpenTSKForm()
         {
-            FormTSK tskForm = ObjectFactory.ObjectFactory.GetTSKForm();
+            FormTSK tskForm = ObjectFactory.GetTSKForm();
             // When the active child is a reading view, the new form starts at that view's first
             // selected version, testament, book and chapter. Otherwise it opens with default
             // arguments.
@@ -203,7 +203,7 @@ namespace LORVOTRO.ArabicBible.Windows
         /// </summary>
         public void OpenPromisesForm()
         {
-            ApplicationHelper.OpenForm(ObjectFactory.ObjectFactory.GetPromisesForm(), _view.ParentContainer);
+            ApplicationHelper.OpenForm(ObjectFactory.GetPromisesForm(), _view.ParentContainer);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace LORVOTRO.ArabicBible.Windows
         /// </summary>
         public void OpenStudyForm()
         {
-            FormStudy studyForm = ObjectFactory.ObjectFactory.GetStudyForm();
+            FormStudy studyForm = ObjectFactory.GetStudyForm();
             // The new study form is wired to every open read and study view, so a study-notes save
             // in any of them notifies the others both ways.
             this.WireEditorEvents(studyForm);
@@ -230,7 +230,7 @@ namespace LORVOTRO.ArabicBible.Windows
         /// </summary>
         public void OpenUpdatesForm()
         {
-            FormUpdates updatesForm = ObjectFactory.ObjectFactory.GetUpdatesForm();
+            FormUpdates updatesForm = ObjectFactory.GetUpdatesForm();
             // This is the model the background check stored on the view. It is null if the check
             // has not finished or it failed before assignment.
             updatesForm.DataUpdateModel = _view.DataUpdateModel;
@@ -543,7 +543,7 @@ namespace LORVOTRO.ArabicBible.Windows
         /// <param name="nodeArguments">The node arguments.</param>
         private void InitReadForm(XmlNode nodeArguments)
         {
-            FormRead readForm = ObjectFactory.ObjectFactory.GetReadForm(GetReadArguments(nodeArguments));
+            FormRead readForm = ObjectFactory.GetReadForm(GetReadArguments(nodeArguments));
             this.WireEditorEvents(readForm);
             OpenFormAndSetPosition(nodeArguments, readForm);
         }
@@ -560,7 +560,7 @@ namespace LORVOTRO.ArabicBible.Windows
             if (!String.IsNullOrEmpty(textToFind))
             {
                 FormSearchResult searchResultForm =
-                    ObjectFactory.ObjectFactory.GetSearchResultForm(_bibleDataSource.GetVersion(Int32.Parse(nodeArguments.Attributes["versionId"].Value)), 
+                    ObjectFactory.GetSearchResultForm(_bibleDataSource.GetVersion(Int32.Parse(nodeArguments.Attributes["versionId"].Value)), 
                     _bibleDataSource.GetBookType(Int32.Parse(nodeArguments.Attributes["bookTypeId"].Value)), textToFind,
                     _bibleDataSource.GetSearchType(Int32.Parse(nodeArguments.Attributes["searchTypeId"].Value)));
                 OpenFormAndSetPosition(nodeArguments, searchResultForm);
@@ -574,7 +574,7 @@ namespace LORVOTRO.ArabicBible.Windows
         private void InitStudyForm(XmlNode nodeArguments)
         {
             IStudyViewArguments studyViewArguments = GetStudyArguments(nodeArguments);
-            FormStudy studyForm = ObjectFactory.ObjectFactory.GetStudyForm();
+            FormStudy studyForm = ObjectFactory.GetStudyForm();
             studyForm.InitialArguments = studyViewArguments;
             this.WireEditorEvents(studyForm);
             OpenFormAndSetPosition(nodeArguments, studyForm);
@@ -586,7 +586,7 @@ namespace LORVOTRO.ArabicBible.Windows
         /// <param name="nodeArguments">The node arguments.</param>
         private void InitIntroForm(XmlNode nodeArguments)
         {
-            FormIntroduction introForm = ObjectFactory.ObjectFactory.GetIntroForm(GetIntroArguments(nodeArguments));
+            FormIntroduction introForm = ObjectFactory.GetIntroForm(GetIntroArguments(nodeArguments));
             OpenFormAndSetPosition(nodeArguments, introForm);
         }
 
@@ -597,7 +597,7 @@ namespace LORVOTRO.ArabicBible.Windows
         private void InitKamousForm(XmlNode nodeArguments)
         {
             IKamousViewArguments kamousViewArguments = GetKamousArguments(nodeArguments);
-            FormKamous kamousForm = ObjectFactory.ObjectFactory.GetKamousForm();
+            FormKamous kamousForm = ObjectFactory.GetKamousForm();
             kamousForm.InitialArguments = kamousViewArguments;
             OpenFormAndSetPosition(nodeArguments, kamousForm);
         }
@@ -612,7 +612,7 @@ namespace LORVOTRO.ArabicBible.Windows
             // Null arguments, from an empty promiseIds attribute, skip opening the promises form.
             if (promisesViewArguments != null)
             {
-                FormPromises promisesForm = ObjectFactory.ObjectFactory.GetPromisesForm();
+                FormPromises promisesForm = ObjectFactory.GetPromisesForm();
                 promisesForm.InitialArguments = promisesViewArguments;
                 OpenFormAndSetPosition(nodeArguments, promisesForm);
             }
@@ -628,7 +628,7 @@ namespace LORVOTRO.ArabicBible.Windows
             ITSKViewArguments tskViewArguments = GetTSKArguments(nodeArguments);
             if (tskViewArguments != null)
             {
-                FormTSK tskForm = ObjectFactory.ObjectFactory.GetTSKForm();
+                FormTSK tskForm = ObjectFactory.GetTSKForm();
                 tskForm.InitialArguments = tskViewArguments;
                 OpenFormAndSetPosition(nodeArguments, tskForm);
             }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.XPath;
 
-using LORVOTRO.ArabicBible.Objects;
 using CYRITRA.Common.Interfaces;
 
 

@@ -16,7 +16,7 @@ using CYRITRA.Common;
 using CYRITRA.Common.Helpers;
 using CYRITRA.Common.Helpers.Windows;
 using CYRITRA.Common.Interfaces;
-using CYRITRA.Common.Windows.TextEditorControl;
+using CYRITRA.Common.Windows;
 
 namespace LORVOTRO.ArabicBible.Windows
 {

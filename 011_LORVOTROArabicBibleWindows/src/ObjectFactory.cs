@@ -37,7 +37,7 @@ namespace LORVOTRO.ArabicBible.Windows {
         }
 
         public static IObjectFactoryInfo GetOjectFactoryInfo() {
-            return new ObjectFactoryInfo(Path.Combine(WinAppHelper.GetMainPath(), "Data/Config/LORVOTROUnityFactory.config"), "CONFIG_KEY_PLACEHOLDER", GetConfigNavigator());
+            return new ObjectFactoryInfo(Path.Combine(WinAppHelper.GetMainPath(), "Data/Config/LORVOTROUnityFactory.config"), "Lv7bQ2xk", GetConfigNavigator());
         }
 
         

@@ -20,7 +20,7 @@ namespace LORVOTRO.ArabicBible.Windows
         public SearchSelectorController(ISearchSelectorView view)
         {
             _view = view;
-            _bibleDataSource = ObjectFactory.ObjectFactory.GetBibleDataSource();
+            _bibleDataSource = ObjectFactory.GetBibleDataSource();
         }
 
         #endregion
@@ -36,7 +36,7 @@ namespace LORVOTRO.ArabicBible.Windows
         public void SearchBible(Core.IBibleVersion version, Core.IBookType bookType, string textToFind, Core.ISearchType searchType)
         {
             // A new searcher is taken for each search rather than being kept as a field.
-            IBibleSearcher bibleSearcher = ObjectFactory.ObjectFactory.GetBibleSearcher();
+            IBibleSearcher bibleSearcher = ObjectFactory.GetBibleSearcher();
             // Diacritics are stripped from the query before searching. The version, book type and
             // search type pass through unchanged.
             _view.ProcessSearchResult(bibleSearcher.Search(version, bookType, CYRITRA.Common.Helpers.AppHelper.RemoveDiacritics(textToFind), searchType));

@@ -18,10 +18,8 @@ namespace CYRITRA.Common.Helpers
         /// </summary>
         public static string GetDefaultPath()
         {
-            string executablePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            // CodeBase is a URI; after GetDirectoryName it starts with "file:\", and these six
-            // characters are cut off to leave a plain path.
-            executablePath = executablePath.Substring(6);
+            // CodeBase is a URI; its local path is the assembly's file.
+            string executablePath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             // Cuts at the first "bin" anywhere in the path, not only at a folder named bin.
             int index = executablePath.IndexOf("bin");
             // A path that starts with "bin" (index 0) is left whole.

@@ -30,6 +30,7 @@ namespace LORVOTRO.ArabicBible.Windows.UserControls
             AllBooks,
             BooksWithIntroduction,
             BooksWithCommentary,
+            TestamentBooks = BooksWithIntroduction,
         }
 
         #region Events
