@@ -14,11 +14,8 @@ namespace ArabicBible.Tests
         [Fact]
         public void StartLoadsTheDataFillsTheSearchBarAndOpensAReadWindow()
         {
-            using (FormContainer container = new FormContainer())
+            using (FormContainer container = ReadTests.StartProgram())
             {
-                container.Controller = ObjectFactory.GetContainerController(container);
-                container.Controller.InitializeView();
-
                 Assert.Single(container.MdiChildren.OfType<FormRead>());
                 ComboBox versions = container.Controls.Find("cmbVersions", true).OfType<ComboBox>().Single();
                 Assert.Equal(new[] { 2, 3 }, versions.Items.Cast<LORVOTRO.ArabicBible.Core.IBibleVersion>().Select(v => v.Id));
