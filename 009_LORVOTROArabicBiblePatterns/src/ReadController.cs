@@ -212,7 +212,7 @@ namespace LORVOTRO.ArabicBible.Patterns
                 foreach (IBibleVersion iBibleVersion in _view.TBVSelecter.SelectedVersions)
                 {
                     IChapterAudio chapterAudio = _bibleAudio.GetAudio(iBibleVersion.Language.Name, _view.TBVSelecter.SelectedBookId, _view.TBVSelecter.SelectedChapter);
-                    if (chapterAudio != null)
+                    if (chapterAudio != null && (!String.IsNullOrEmpty(chapterAudio.WmaFile) || !String.IsNullOrEmpty(chapterAudio.Mp3File)))
                     {
                         chapterAudioList.Add(chapterAudio);
                     }
