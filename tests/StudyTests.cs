@@ -1,0 +1,113 @@
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.XPath;
+using CYRITRA.Common;
+using CYRITRA.Common.Helpers;
+using CYRITRA.Common.Windows;
+using LORVOTRO.ArabicBible.Patterns;
+using LORVOTRO.ArabicBible.Windows;
+using Xunit;
+
+namespace ArabicBible.Tests
+{
+    public class StudyTests
+    {
+        private static readonly string _john1Notes = Path.Combine(AppHelper.GetDefaultPath(), "Data/Study/John - يوحنا01.rtf");
+
+        private static RichTextBox Notes(Form form)
+        {
+            return ReadTests.Find<TextEditorControl>(form, "textEditorControl1").RichTextBox;
+        }
+
+        [Fact]
+        public void ANoteSavedInOneViewReloadsInTheOthersOnTheSameChapter()
+        {
+            File.Delete(_john1Notes);
+            try
+            {
+                using (FormContainer container = ReadTests.StartProgram())
+                {
+                    FormRead first = container.MdiChildren.OfType<FormRead>().Single();
+                    container.Controller.OpenReadForm();
+                    first.Activate();
+                    container.Controller.OpenStudyForm();
+                    Application.DoEvents();
+                    FormRead second = container.MdiChildren.OfType<FormRead>().Single(form => form != first);
+                    FormStudy study = container.MdiChildren.OfType<FormStudy>().Single();
+
+                    Notes(first).Text = "A note on the Word";
+                    first.SaveStudyNotes();
+
+                    Assert.Contains("A note on the Word", File.ReadAllText(_john1Notes));
+                    Assert.Equal("A note on the Word", Notes(second).Text.Trim());
+                    Assert.Equal("A note on the Word", Notes(study).Text.Trim());
+                }
+            }
+            finally
+            {
+                File.Delete(_john1Notes);
+            }
+        }
+
+        [Fact]
+        public void AChaptersNotesFileIsMadeFromTheTemplateAndNoFolderGivesNoFile()
+        {
+            File.Delete(_john1Notes);
+            try
+            {
+                StudyController controller = new StudyController(ObjectFactory.GetConfigurationAdapter());
+                Assert.Equal(_john1Notes, controller.GetStudyFile("John - يوحنا", 1));
+                Assert.Equal(File.ReadAllText(Path.Combine(AppHelper.GetDefaultPath(), "Data/Study/Template.rtf")), File.ReadAllText(_john1Notes));
+
+                ConfigurationAdapter noFolder = new ConfigurationAdapter(new XPathDocument(new StringReader(
+                    "<configuration><Global><Paths><setting key='StudyFolder' value='Data/NoSuchFolder' /></Paths></Global></configuration>")).CreateNavigator());
+                Assert.Equal(string.Empty, new StudyController(noFolder).GetStudyFile("John - يوحنا", 1));
+            }
+            finally
+            {
+                File.Delete(_john1Notes);
+            }
+        }
+
+        [Fact]
+        public void WithoutANotesFileThePermissionTextIsShownReadOnly()
+        {
+            using (FormRead read = new FormRead())
+            {
+                read.ShowStudyNotes("");
+
+                Assert.Contains("cannot be opened", Notes(read).Text);
+                Assert.False(ReadTests.Find<TextEditorControl>(read, "textEditorControl1").Enabled);
+            }
+        }
+
+        [Fact]
+        public void PrintingPagesTheWholeTextPageByPage()
+        {
+            using (TextEditorControl editor = new TextEditorControl())
+            using (Bitmap page = new Bitmap(200, 200))
+            using (Graphics graphics = Graphics.FromImage(page))
+            {
+                editor.RichTextBox.Text = string.Join(" ", Enumerable.Repeat("In the beginning was the Word.", 60));
+                MethodInfo printPage = typeof(TextEditorControl).GetMethod("printDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
+                typeof(TextEditorControl).GetMethod("printDocument1_BeginPrint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, null });
+
+                int pages = 0;
+                PrintPageEventArgs args;
+                do
+                {
+                    args = new PrintPageEventArgs(graphics, new Rectangle(10, 10, 180, 180), new Rectangle(0, 0, 200, 200), null);
+                    printPage.Invoke(editor, new object[] { null, args });
+                    pages++;
+                } while (args.HasMorePages && pages < 100);
+
+                Assert.False(args.HasMorePages);
+                Assert.InRange(pages, 2, 99);
+            }
+        }
+    }
+}
