@@ -1,0 +1,43 @@
+using System.Linq;
+using System.Windows.Forms;
+using LORVOTRO.ArabicBible.Windows;
+using Xunit;
+
+namespace ArabicBible.Tests
+{
+    public class IntroductionTests
+    {
+        [Fact]
+        public void TheIntroductionsWindowListsBooksWithAnIntroductionAndShowsItInEachLanguageAndByEachAuthor()
+        {
+            using (FormContainer container = ReadTests.StartProgram())
+            {
+                container.Controller.OpenIntroFrom();
+                Application.DoEvents();
+                FormIntroduction intro = container.MdiChildren.OfType<FormIntroduction>().Single();
+                WebBrowser browser = ReadTests.Find<WebBrowser>(intro, "introBrowser");
+
+                Assert.Equal(43, intro.TBVSelecter.SelectedBookId);
+                Assert.Equal(new[] { 43 }, ReadTests.Find<ListBox>(intro, "txtBooks").Items.Cast<LORVOTRO.ArabicBible.Core.IBook>().Select(book => book.Id));
+                RadioButton[] languages = ReadTests.Find<GroupBox>(intro, "grpLanguages").Controls.OfType<RadioButton>().ToArray();
+                Assert.Equal(2, languages.Length);
+                Assert.Equal(2, ReadTests.Find<GroupBox>(intro, "grpAuthors").Controls.OfType<RadioButton>().Count());
+                Assert.Contains("كتبه يوحنا بن زبدي", browser.Document.Body.InnerText);
+
+                ReadTests.Find<GroupBox>(intro, "grpAuthors").Controls.OfType<RadioButton>().Last().Checked = true;
+                Application.DoEvents();
+                Assert.Contains("الكلمة صار جسدًا", browser.Document.Body.InnerText);
+
+                languages.Single(language => language.Text.Contains("English")).Checked = true;
+                Application.DoEvents();
+                Assert.Contains("one of the twelve disciples", browser.Document.Body.InnerText);
+
+                // No book of the Old Testament has an introduction, so Genesis is never listed.
+                ReadTests.Find<RadioButton>(intro, "rdoOldTestament").Checked = true;
+                Application.DoEvents();
+                Assert.DoesNotContain(1, ReadTests.Find<ListBox>(intro, "txtBooks").Items.Cast<LORVOTRO.ArabicBible.Core.IBook>().Select(book => book.Id));
+                Assert.False(ObjectFactory.GetIntroDataSource().BookHasIntro(1));
+            }
+        }
+    }
+}
