@@ -61,7 +61,15 @@ namespace Mono.WebKit
         public void DetachEventHandler(string eventName, EventHandler handler) { }
         public void AttachEventHandler(string eventName, Delegate handler) { }
         public void DetachEventHandler(string eventName, Delegate handler) { }
-        public void FireEvent(string eventName) => throw new NotSupportedException();
+        /// <summary>
+        /// Raises a click as the mouse does (HtmlElement.RaiseEvent("onclick")).
+        /// </summary>
+        public void FireEvent(string eventName)
+        {
+            if (eventName != "onclick" && eventName != "click")
+                throw new NotSupportedException();
+            _owner.Browser.Click(Html);
+        }
         public INode InsertBefore(INode newChild, INode refChild) => throw new NotSupportedException();
         public INode ReplaceChild(INode newChild, INode oldChild) => throw new NotSupportedException();
         public INode RemoveChild(INode child) => throw new NotSupportedException();
@@ -162,6 +170,7 @@ namespace Mono.WebKit
         internal override HtmlNode Html => _html.DocumentNode;
 
         internal View View => _browser.View;
+        internal WebBrowser Browser => _browser;
         internal void Changed() => _browser.Changed();
 
         /// <summary>

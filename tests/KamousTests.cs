@@ -1,0 +1,42 @@
+using System.Linq;
+using System.Windows.Forms;
+using LORVOTRO.ArabicBible.Windows;
+using Xunit;
+
+namespace ArabicBible.Tests
+{
+    public class KamousTests
+    {
+        [Fact]
+        public void TheKamousListsALettersWordsShowsADescriptionFindsAWordAndOpensAReference()
+        {
+            using (FormContainer container = ReadTests.StartProgram())
+            {
+                container.Controller.OpenKamousForm();
+                Application.DoEvents();
+                FormKamous kamous = container.MdiChildren.OfType<FormKamous>().Single();
+                WebBrowser browser = ReadTests.Find<WebBrowser>(kamous, "kamousBrowser");
+
+                // The first letter's words, sorted, and the first word's description.
+                Assert.Equal(new[] { "أرض", "الله" }, ReadTests.Find<ListBox>(kamous, "lstWords").Items.Cast<object>().Select(word => word.ToString()));
+                Assert.Contains("الأرض التي خلقها الله", browser.Document.Body.InnerText);
+
+                ReadTests.Click(ReadTests.Find<Button>(kamous, "btn_2"));
+                Assert.Equal(new[] { "بدء", "بركة" }, ReadTests.Find<ListBox>(kamous, "lstWords").Items.Cast<object>().Select(word => word.ToString()));
+
+                ReadTests.Find<TextBox>(kamous, "txtTextToFind").Text = "الخالق";
+                ReadTests.Click(ReadTests.Find<Button>(kamous, "btnSearch"));
+                Assert.Equal(new[] { "الله" }, ReadTests.Find<ListBox>(kamous, "lstSearchResult").Items.Cast<object>().Select(word => word.ToString()));
+
+                // The first word of the second letter refers to John 1:1-2.
+                ReadTests.Click(ReadTests.Find<Button>(kamous, "btn_2"));
+                HtmlElement reference = browser.Document.GetElementsByTagName("A").Cast<HtmlElement>().First(link => link.Id == "kamous");
+                reference.RaiseEvent("onclick");
+                Application.DoEvents();
+                FormRead read = container.MdiChildren.OfType<FormRead>().Last();
+                Assert.Equal(43, read.TBVSelecter.SelectedBookId);
+                Assert.Contains("class='highlightAr'><span id='v.1.1'", ReadTests.Page(read));
+            }
+        }
+    }
+}
