@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using CYRITRA.Common.Helpers;
+using LORVOTRO.ArabicBible.Windows;
+using Xunit;
+
+namespace ArabicBible.Tests
+{
+    public class ContainerTests
+    {
+        private static readonly string _layout = Path.Combine(AppHelper.GetDefaultPath(), "layout.xml");
+
+        /// <summary>
+        /// Opens the options as the menu does, sets one option and leaves with OK or Cancel.
+        /// </summary>
+        private static bool SetOption(string checkBox, bool value, bool ok)
+        {
+            FormOptions options = new FormOptions();
+            options.Show();
+            bool before = ReadTests.Find<CheckBox>(options, checkBox).Checked;
+            ReadTests.Find<CheckBox>(options, checkBox).Checked = value;
+            ReadTests.Click(ReadTests.Find<Button>(options, ok ? "btnOK" : "btnCancel"));
+            return before;
+        }
+
+        [Fact]
+        public void OptionsSavedWithOKAreKeptAndCancelDiscardsThem()
+        {
+            try
+            {
+                SetOption("chkShowArabicOnly", true, true);
+                Assert.True(SetOption("chkShowArabicOnly", false, false));
+                Assert.True(SetOption("chkShowArabicOnly", true, false));
+                string userConfig = Directory.GetFiles(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "user.config", SearchOption.AllDirectories).Single();
+                XmlDocument saved = new XmlDocument();
+                saved.Load(userConfig);
+                Assert.Equal("True", saved.SelectSingleNode("//setting[@name='ShowArabicOnly']/value").InnerText);
+
+                // A new read window shows only the Arabic version.
+                using (FormContainer container = ReadTests.StartProgram())
+                {
+                    FormRead read = container.MdiChildren.OfType<FormRead>().Single();
+                    Assert.Equal(new[] { 1 }, read.TBVSelecter.SelectedVersions.Select(version => version.Id));
+                }
+            }
+            finally
+            {
+                SetOption("chkShowArabicOnly", false, true);
+            }
+        }
+
+        [Fact]
+        public void TheWindowsOpenAtClosingComeBackAtTheNextStart()
+        {
+            File.Delete(_layout);
+            try
+            {
+                SetOption("chkRestoreSession", true, true);
+                using (FormContainer container = ReadTests.StartProgram())
+                {
+                    container.Controller.OpenTSKForm();
+                    Application.DoEvents();
+                    container.Close();
+                }
+                XmlDocument layout = new XmlDocument();
+                layout.Load(_layout);
+                Assert.Equal(new[] { "Read", "TSK" }, layout.SelectNodes("/Views/Container/Forms/*").Cast<XmlNode>().Select(node => node.Name).OrderBy(name => name));
+
+                using (FormContainer container = ReadTests.StartProgram())
+                {
+                    Assert.Single(container.MdiChildren.OfType<FormRead>());
+                    Assert.Equal(43, container.MdiChildren.OfType<FormTSK>().Single().TBVSelecter.SelectedBookId);
+                }
+            }
+            finally
+            {
+                SetOption("chkRestoreSession", false, true);
+                File.Delete(_layout);
+            }
+        }
+
+        [Fact]
+        public void TheUpdateCheckEndsAtTheRefusedLicenceAndOffersNothing()
+        {
+            using (FormContainer container = ReadTests.StartProgram())
+            {
+                // The check the start runs in the background ends the same way.
+                for (int wait = 0; wait < 100 && container.DataUpdateModel == null; wait++)
+                    System.Threading.Thread.Sleep(50);
+                Assert.DoesNotContain(container.DataUpdateModel.DataFolders, folder => folder.IsUpdateAvailable);
+
+                container.Controller.OpenUpdatesForm();
+                Application.DoEvents();
+                FormUpdates updates = container.MdiChildren.OfType<FormUpdates>().Single();
+
+                ReadTests.Click(ReadTests.Find<Button>(updates, "cmdCheckForUpdates"));
+
+                Assert.False(ReadTests.Find<Button>(updates, "cmdCheckForUpdates").Enabled);
+                Assert.Empty(ReadTests.Find<CheckedListBox>(updates, "lstAvailableUpdates").Items);
+                Assert.False(ReadTests.Find<Button>(updates, "cmdGetUpdates").Enabled);
+            }
+        }
+    }
+}
