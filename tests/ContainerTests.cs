@@ -26,24 +26,50 @@ namespace ArabicBible.Tests
             return before;
         }
 
+        /// <summary>
+        /// The same through the main window's menu, where the options open as a modal dialog.
+        /// </summary>
+        private static bool SetOption(FormContainer container, string checkBox, bool value, bool ok)
+        {
+            bool before = false;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                FormOptions options = Application.OpenForms.OfType<FormOptions>().Single();
+                before = ReadTests.Find<CheckBox>(options, checkBox).Checked;
+                ReadTests.Find<CheckBox>(options, checkBox).Checked = value;
+                ReadTests.Click(ReadTests.Find<Button>(options, ok ? "btnOK" : "btnCancel"));
+            };
+            timer.Start();
+            ((ToolStripMenuItem)container.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "&Options").PerformClick();
+            return before;
+        }
+
         [Fact]
         public void OptionsSavedWithOKAreKeptAndCancelDiscardsThem()
         {
             try
             {
-                SetOption("chkShowArabicOnly", true, true);
-                Assert.True(SetOption("chkShowArabicOnly", false, false));
-                Assert.True(SetOption("chkShowArabicOnly", true, false));
-                string userConfig = Directory.GetFiles(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "user.config", SearchOption.AllDirectories).Single();
-                XmlDocument saved = new XmlDocument();
-                saved.Load(userConfig);
-                Assert.Equal("True", saved.SelectSingleNode("//setting[@name='ShowArabicOnly']/value").InnerText);
-
-                // A new read window shows only the Arabic version.
                 using (FormContainer container = ReadTests.StartProgram())
                 {
-                    FormRead read = container.MdiChildren.OfType<FormRead>().Single();
-                    Assert.Equal(new[] { 1 }, read.TBVSelecter.SelectedVersions.Select(version => version.Id));
+                    SetOption(container, "chkShowArabicOnly", true, true);
+                    Assert.True(SetOption(container, "chkShowArabicOnly", false, false));
+                    Assert.True(SetOption(container, "chkShowArabicOnly", true, false));
+                    string userConfig = Directory.GetFiles(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "user.config", SearchOption.AllDirectories).Single();
+                    XmlDocument saved = new XmlDocument();
+                    saved.Load(userConfig);
+                    Assert.Equal("True", saved.SelectSingleNode("//setting[@name='ShowArabicOnly']/value").InnerText);
+
+                    // The read window's page still answers after the dialog disabled its window.
+                    FormRead first = container.MdiChildren.OfType<FormRead>().Single();
+                    ReadTests.Click(ReadTests.Find<PictureBox>(first, "imgLeftNav"));
+                    Assert.Contains("the third day there was a marriage", ReadTests.Page(first));
+
+                    // A new read window shows only the Arabic version.
+                    container.Controller.OpenReadForm();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { 1 }, container.MdiChildren.OfType<FormRead>().Last().TBVSelecter.SelectedVersions.Select(version => version.Id));
                 }
             }
             finally

@@ -28,13 +28,13 @@ namespace LORVOTRO.ArabicBible.Windows
             Settings.Default.CheckForAudioUpdates = chkCheckForAudioUpdates.Checked;
             // Save persists all six values together, so nothing reaches disk until OK.
             Settings.Default.Save();
-            Dispose();
+            Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // Closes without touching Settings.Default, so earlier saved values stay.
-            Dispose();
+            Close();
         }
 
         /// <summary>

@@ -32,9 +32,24 @@ namespace Mono.WebKit
         internal void Go(string url)
         {
             string uri = url == "about:blank" ? url : new Uri(Path.GetFullPath(url)).AbsoluteUri;
-            LoadStarted?.Invoke(this, new LoadStartedEventArgs(uri, null));
             string html = url == "about:blank" ? "<html><head></head><body></body></html>" : File.ReadAllText(url);
-            _document = new Document(this, uri, html);
+            Load(uri, () => _document = new Document(this, uri, html));
+        }
+
+        /// <summary>
+        /// Mono's WebBrowser reloads when its Enabled changes (a modal dialog disables its owner)
+        /// and waits for the load events again: the page the program wrote stays as it is.
+        /// </summary>
+        internal void Reload()
+        {
+            if (_document != null)
+                Load(_document.Url, () => { });
+        }
+
+        private void Load(string uri, Action load)
+        {
+            LoadStarted?.Invoke(this, new LoadStartedEventArgs(uri, null));
+            load();
             LoadCommited?.Invoke(this, new LoadCommitedEventArgs(uri));
             ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(1, 1));
             LoadFinished?.Invoke(this, new LoadFinishedEventArgs(uri));
@@ -108,9 +123,9 @@ namespace Mono.WebKit
         public bool Back() => throw new NotSupportedException();
         public bool Forward() => throw new NotSupportedException();
         public void Home() => throw new NotSupportedException();
-        public void Reload() => throw new NotSupportedException();
-        public void Reload(ReloadOption option) => throw new NotSupportedException();
-        public void Stop() => throw new NotSupportedException();
+        public void Reload() => _browser.Reload();
+        public void Reload(ReloadOption option) => _browser.Reload();
+        public void Stop() { }
         public void Go(int index) => throw new NotSupportedException();
         public void Go(int index, bool relative) => throw new NotSupportedException();
         public bool CanGoBack => false;

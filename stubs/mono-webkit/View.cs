@@ -1,6 +1,7 @@
 // The painted page of the stand-in engine (see Engine.cs): the body's text flowed word by word,
-// right to left where the body or page has dir="rtl"; images as small boxes, links in blue. A
-// click is raised on the element under the mouse. No CSS: hidden elements are painted too.
+// right to left where the nearest dir attribute is "rtl", each table cell on lines of its own;
+// images as small boxes, links in blue. A click is raised on the element under the mouse. No CSS:
+// hidden elements are painted too.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -12,7 +13,7 @@ namespace Mono.WebKit
 {
     internal class View : Control
     {
-        private static readonly HashSet<string> _blocks = new HashSet<string> { "p", "div", "br", "tr", "table", "li", "ul", "ol", "h1", "h2", "h3", "h4", "hr", "blockquote" };
+        private static readonly HashSet<string> _blocks = new HashSet<string> { "p", "div", "br", "tr", "td", "table", "li", "ul", "ol", "h1", "h2", "h3", "h4", "hr", "blockquote" };
         private readonly WebBrowser _browser;
         private readonly List<Tuple<Rectangle, HtmlNode, string>> _boxes = new List<Tuple<Rectangle, HtmlNode, string>>();
         private int _scrollTop;
@@ -62,7 +63,6 @@ namespace Mono.WebKit
             if (body == null)
                 return;
             int x = 4, y = 4, lineHeight = Font.Height + 4, width = Math.Max(ClientSize.Width - 8, 50);
-            bool rtl = body.AncestorsAndSelf().Any(n => n.GetAttributeValue("dir", "") == "rtl");
             foreach (HtmlNode node in body.Descendants())
             {
                 if (node.Ancestors().Any(n => n.Name == "script" || n.Name == "style"))
@@ -72,6 +72,9 @@ namespace Mono.WebKit
                     x = 4;
                     y += lineHeight;
                 }
+                // The nearest dir attribute decides the direction of each word.
+                HtmlNode directed = node.AncestorsAndSelf().FirstOrDefault(n => n.GetAttributeValue("dir", "") != "");
+                bool rtl = directed != null && directed.GetAttributeValue("dir", "") == "rtl";
                 if (node.Name == "img")
                     Place(node, new Size(14, 14), ref x, ref y, width, lineHeight, rtl);
                 if (node.NodeType != HtmlNodeType.Text)
