@@ -81,6 +81,7 @@ namespace ArabicBible.Tests
         [Fact]
         public void TheWindowsOpenAtClosingComeBackAtTheNextStart()
         {
+            byte[] kept = File.Exists(_layout) ? File.ReadAllBytes(_layout) : null;
             File.Delete(_layout);
             try
             {
@@ -105,6 +106,8 @@ namespace ArabicBible.Tests
             {
                 SetOption("chkRestoreSession", false, true);
                 File.Delete(_layout);
+                if (kept != null)
+                    File.WriteAllBytes(_layout, kept);
             }
         }
 

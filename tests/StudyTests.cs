@@ -18,6 +18,25 @@ namespace ArabicBible.Tests
     {
         private static readonly string _john1Notes = Path.Combine(AppHelper.GetDefaultPath(), "Data/Study/John - يوحنا01.rtf");
 
+        /// <summary>
+        /// Runs a test on John 1's notes file from scratch and puts back the notes that were there.
+        /// </summary>
+        private static void WithoutJohn1Notes(System.Action test)
+        {
+            byte[] kept = File.Exists(_john1Notes) ? File.ReadAllBytes(_john1Notes) : null;
+            File.Delete(_john1Notes);
+            try
+            {
+                test();
+            }
+            finally
+            {
+                File.Delete(_john1Notes);
+                if (kept != null)
+                    File.WriteAllBytes(_john1Notes, kept);
+            }
+        }
+
         private static RichTextBox Notes(Form form)
         {
             return ReadTests.Find<TextEditorControl>(form, "textEditorControl1").RichTextBox;
@@ -26,8 +45,7 @@ namespace ArabicBible.Tests
         [Fact]
         public void ANoteSavedInOneViewReloadsInTheOthersOnTheSameChapter()
         {
-            File.Delete(_john1Notes);
-            try
+            WithoutJohn1Notes(() =>
             {
                 using (FormContainer container = ReadTests.StartProgram())
                 {
@@ -46,18 +64,13 @@ namespace ArabicBible.Tests
                     Assert.Equal("A note on the Word", Notes(second).Text.Trim());
                     Assert.Equal("A note on the Word", Notes(study).Text.Trim());
                 }
-            }
-            finally
-            {
-                File.Delete(_john1Notes);
-            }
+            });
         }
 
         [Fact]
         public void AChaptersNotesFileIsMadeFromTheTemplateAndNoFolderGivesNoFile()
         {
-            File.Delete(_john1Notes);
-            try
+            WithoutJohn1Notes(() =>
             {
                 StudyController controller = new StudyController(ObjectFactory.GetConfigurationAdapter());
                 Assert.Equal(_john1Notes, controller.GetStudyFile("John - يوحنا", 1));
@@ -66,11 +79,7 @@ namespace ArabicBible.Tests
                 ConfigurationAdapter noFolder = new ConfigurationAdapter(new XPathDocument(new StringReader(
                     "<configuration><Global><Paths><setting key='StudyFolder' value='Data/NoSuchFolder' /></Paths></Global></configuration>")).CreateNavigator());
                 Assert.Equal(string.Empty, new StudyController(noFolder).GetStudyFile("John - يوحنا", 1));
-            }
-            finally
-            {
-                File.Delete(_john1Notes);
-            }
+            });
         }
 
         [Fact]
