@@ -24,6 +24,7 @@ namespace Mono.WebKit
             _browser = browser;
             BackColor = Color.White;
             DoubleBuffered = true;
+            ResizeRedraw = true;
         }
 
         public int ScrollTop
