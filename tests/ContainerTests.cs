@@ -20,6 +20,11 @@ namespace ArabicBible.Tests
         {
             FormOptions options = new FormOptions();
             options.Show();
+            return SetOption(options, checkBox, value, ok);
+        }
+
+        private static bool SetOption(FormOptions options, string checkBox, bool value, bool ok)
+        {
             bool before = ReadTests.Find<CheckBox>(options, checkBox).Checked;
             ReadTests.Find<CheckBox>(options, checkBox).Checked = value;
             ReadTests.Click(ReadTests.Find<Button>(options, ok ? "btnOK" : "btnCancel"));
@@ -36,10 +41,7 @@ namespace ArabicBible.Tests
             timer.Tick += (sender, e) =>
             {
                 timer.Stop();
-                FormOptions options = Application.OpenForms.OfType<FormOptions>().Single();
-                before = ReadTests.Find<CheckBox>(options, checkBox).Checked;
-                ReadTests.Find<CheckBox>(options, checkBox).Checked = value;
-                ReadTests.Click(ReadTests.Find<Button>(options, ok ? "btnOK" : "btnCancel"));
+                before = SetOption(Application.OpenForms.OfType<FormOptions>().Single(), checkBox, value, ok);
             };
             timer.Start();
             ((ToolStripMenuItem)container.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "&Options").PerformClick();
@@ -121,9 +123,7 @@ namespace ArabicBible.Tests
                     System.Threading.Thread.Sleep(50);
                 Assert.DoesNotContain(container.DataUpdateModel.DataFolders, folder => folder.IsUpdateAvailable);
 
-                container.Controller.OpenUpdatesForm();
-                Application.DoEvents();
-                FormUpdates updates = container.MdiChildren.OfType<FormUpdates>().Single();
+                FormUpdates updates = ReadTests.Open<FormUpdates>(container, container.Controller.OpenUpdatesForm);
 
                 ReadTests.Click(ReadTests.Find<Button>(updates, "cmdCheckForUpdates"));
 

@@ -12,9 +12,7 @@ namespace ArabicBible.Tests
         {
             using (FormContainer container = ReadTests.StartProgram())
             {
-                container.Controller.OpenIntroFrom();
-                Application.DoEvents();
-                FormIntroduction intro = container.MdiChildren.OfType<FormIntroduction>().Single();
+                FormIntroduction intro = ReadTests.Open<FormIntroduction>(container, container.Controller.OpenIntroFrom);
                 WebBrowser browser = ReadTests.Find<WebBrowser>(intro, "introBrowser");
 
                 Assert.Equal(43, intro.TBVSelecter.SelectedBookId);

@@ -12,9 +12,7 @@ namespace ArabicBible.Tests
         {
             using (FormContainer container = ReadTests.StartProgram())
             {
-                container.Controller.OpenKamousForm();
-                Application.DoEvents();
-                FormKamous kamous = container.MdiChildren.OfType<FormKamous>().Single();
+                FormKamous kamous = ReadTests.Open<FormKamous>(container, container.Controller.OpenKamousForm);
                 WebBrowser browser = ReadTests.Find<WebBrowser>(kamous, "kamousBrowser");
 
                 // The first letter's words, sorted, and the first word's description.

@@ -12,9 +12,7 @@ namespace ArabicBible.Tests
         {
             using (FormContainer container = ReadTests.StartProgram())
             {
-                container.Controller.OpenPromisesForm();
-                Application.DoEvents();
-                FormPromises promises = container.MdiChildren.OfType<FormPromises>().Single();
+                FormPromises promises = ReadTests.Open<FormPromises>(container, container.Controller.OpenPromisesForm);
                 WebBrowser browser = ReadTests.Find<WebBrowser>(promises, "promisesBrowser");
                 CheckedListBox list = ReadTests.Find<CheckedListBox>(promises, "lstPromises");
 

@@ -18,6 +18,16 @@ namespace ArabicBible.Tests
             return container;
         }
 
+        /// <summary>
+        /// Opens a window through the main window's controller, as its menu does.
+        /// </summary>
+        internal static T Open<T>(FormContainer container, System.Action open) where T : Form
+        {
+            open();
+            Application.DoEvents();
+            return container.MdiChildren.OfType<T>().Single();
+        }
+
         internal static T Find<T>(Control form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

@@ -19,9 +19,7 @@ namespace ArabicBible.Tests
         {
             using (FormContainer container = ReadTests.StartProgram())
             {
-                container.Controller.OpenTSKForm();
-                Application.DoEvents();
-                FormTSK tsk = container.MdiChildren.OfType<FormTSK>().Single();
+                FormTSK tsk = ReadTests.Open<FormTSK>(container, container.Controller.OpenTSKForm);
                 WebBrowser browser = ReadTests.Find<WebBrowser>(tsk, "tskBrowser");
 
                 Assert.Equal(43, tsk.TBVSelecter.SelectedBookId);
@@ -39,10 +37,8 @@ namespace ArabicBible.Tests
         {
             using (FormContainer container = ReadTests.StartProgram())
             {
-                container.Controller.OpenTSKForm();
-                Application.DoEvents();
                 ITSKController controller = (ITSKController)typeof(FormTSK).GetField("_controller", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .GetValue(container.MdiChildren.OfType<FormTSK>().Single());
+                    .GetValue(ReadTests.Open<FormTSK>(container, container.Controller.OpenTSKForm));
 
                 Assert.Equal(new[] { 1, 3, 4 }, controller.GetVerses(3, 1, 1, "1,3-4").Select(verse => verse.Number));
                 Assert.Equal(new[] { 4, 5 }, controller.GetVerses(3, 43, 1, "4-9").Select(verse => verse.Number));
