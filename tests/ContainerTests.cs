@@ -91,17 +91,22 @@ namespace ArabicBible.Tests
                 using (FormContainer container = ReadTests.StartProgram())
                 {
                     container.Controller.OpenTSKForm();
+                    FormPromises promises = ReadTests.Open<FormPromises>(container, container.Controller.OpenPromisesForm);
+                    ReadTests.Find<GroupBox>(promises, "grpVersions").Controls.OfType<RadioButton>().Single(version => version.Text.Contains("KJV")).Checked = true;
+                    ReadTests.Find<CheckedListBox>(promises, "lstPromises").SetItemChecked(1, true);
                     Application.DoEvents();
                     container.Close();
                 }
                 XmlDocument layout = new XmlDocument();
                 layout.Load(_layout);
-                Assert.Equal(new[] { "Read", "TSK" }, layout.SelectNodes("/Views/Container/Forms/*").Cast<XmlNode>().Select(node => node.Name).OrderBy(name => name));
+                Assert.Equal(new[] { "Promises", "Read", "TSK" }, layout.SelectNodes("/Views/Container/Forms/*").Cast<XmlNode>().Select(node => node.Name).OrderBy(name => name));
 
                 using (FormContainer container = ReadTests.StartProgram())
                 {
                     Assert.Single(container.MdiChildren.OfType<FormRead>());
                     Assert.Equal(43, container.MdiChildren.OfType<FormTSK>().Single().TBVSelecter.SelectedBookId);
+                    CheckedListBox promises = ReadTests.Find<CheckedListBox>(container.MdiChildren.OfType<FormPromises>().Single(), "lstPromises");
+                    Assert.Equal(new[] { "Light", "Life" }, promises.CheckedItems.Cast<object>().Select(promise => promise.ToString()));
                 }
             }
             finally

@@ -79,7 +79,7 @@ namespace LORVOTRO.ArabicBible.Windows {
             // The delimiter argument is not used; ids are always joined with commas, and the
             // trailing comma is trimmed, so no checked items gives an empty string.
             foreach (IPromise promise in this.lstPromises.CheckedItems) {
-                str = str + promise.Id.ToString() + ",";
+                str = str + promise.ParentId.ToString() + ",";
             }
             return str.TrimEnd(new char[] { ',' });
         }
