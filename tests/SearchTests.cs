@@ -89,6 +89,8 @@ namespace ArabicBible.Tests
             Assert.Empty(Search(3, 1, "bundant"));
             // The Arabic search text is read without diacritics.
             Assert.Equal(new[] { "43 1:1" }, Search(2, 1, "وَالْكَلِمَةُ كَانَ عِنْدَ اللهِ"));
+            // So is a word written with hamza on alef.
+            Assert.Equal(new[] { "1 1:1", "1 2:1" }, Search(2, 1, "والأرض"));
         }
 
         [Fact]
