@@ -25,6 +25,8 @@ namespace ArabicBible.Tests
                 Assert.Equal(43, tsk.TBVSelecter.SelectedBookId);
                 Assert.Contains("الْكَلِمَةُ", browser.Document.Body.InnerText);
                 Assert.Contains("كُلُّ شَيْءٍ بِهِ كَانَ", browser.Document.Body.InnerText);
+                // A click on a reference runs on to the page's scripts.
+                browser.Document.GetElementsByTagName("A").Cast<HtmlElement>().First(link => link.Id == "tsk").RaiseEvent("onclick");
 
                 ClickChapter(tsk, 2);
                 Assert.Contains("الْيَوْمِ الثَّالِثِ", browser.Document.Body.InnerText);

@@ -582,7 +582,7 @@ namespace LORVOTRO.ArabicBible.Windows
 			lstCommentaryAuthors.SelectedIndex = -1;
 			IAuthor elem = (IAuthor)lstCommentaryAuthors.Items[e.Index];
 			readBrowser.Document.InvokeScript("showHideCommentaryAuthors",
-				new object[3] { elem.Id.ToString(), _controller.GetMaxVerseCount(), null });
+				new object[2] { elem.Id.ToString(), _controller.GetMaxVerseCount() });
 		}
 
 		private void lstCommentaryAuthors_MouseUp(object sender, MouseEventArgs e)

@@ -496,7 +496,7 @@ namespace LORVOTRO.ArabicBible.Windows
 
             // isDisplayed is checked first, so text already shown for this verse/word/link is not
             // fetched and inserted again.
-            if (!(bool)this.tskBrowser.Document.InvokeScript("isDisplayed", new object[] { verse, wordIndex, linkIndex }))
+            if (!Convert.ToBoolean(this.tskBrowser.Document.InvokeScript("isDisplayed", new object[] { verse, wordIndex, linkIndex })))
             {
                 this.ShowWait(clickedElement, verse, wordIndex);
 
