@@ -104,7 +104,7 @@ namespace ArabicBible.Tests
                 Assert.Equal(new[] { "1", "4", "5" }, System.Text.RegularExpressions.Regex.Matches(page, "id='trCmnt\\.(\\d)\\.").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).Distinct());
                 Assert.Contains("cmntVerseRange", page);
                 Assert.Equal(2, Find<CheckedListBox>(read, "lstCommentaryAuthors").Items.Count);
-                // Hiding an author passes its id and the verse count to the page script.
+                // Hiding an author runs its handler on to the page script without a throw.
                 Find<CheckedListBox>(read, "lstCommentaryAuthors").SetItemChecked(0, false);
             }
         }
