@@ -1,6 +1,10 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
+using CYRITRA.Common;
+using CYRITRA.Common.Encryption;
 using CYRITRA.Common.Helpers;
 using LORVOTRO.ArabicBible.Windows;
 using Xunit;
@@ -33,6 +37,54 @@ namespace ArabicBible.Tests
             Assert.StartsWith("In the beginning God created", bible.GetVerse(3, 1, 1, 1).Narration);
             // A book's testament follows its number: John is in the New Testament only.
             Assert.Equal(new[] { 43 }, bible.GetBooks(1, 2).Select(b => b.Id));
+        }
+
+        [Fact]
+        public void AGeneratedKeyIsItsOwnASCIIBytesAndAFileDecryptsToItsOwnBytes()
+        {
+            FileEncrypter encrypter = new FileEncrypter();
+            string key = encrypter.GenerateKey();
+            Assert.Equal(key, Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(key)));
+
+            string plain = Path.GetTempFileName(), encrypted = Path.GetTempFileName(), decrypted = Path.GetTempFileName();
+            try
+            {
+                byte[] bytes = Enumerable.Range(0, 256).Select(b => (byte)b).ToArray();
+                File.WriteAllBytes(plain, bytes);
+                encrypter.EncryptFile(plain, encrypted, key);
+                encrypter.DecryptFile(encrypted, decrypted, key);
+
+                Assert.Equal(bytes, File.ReadAllBytes(decrypted));
+            }
+            finally
+            {
+                File.Delete(plain);
+                File.Delete(encrypted);
+                File.Delete(decrypted);
+            }
+        }
+
+        [Fact]
+        public void AnObjectSerializedToXmlReadsBack()
+        {
+            string xml = XmlSerializationHelper.SerializeObject(new[] { 1, 43 });
+
+            Assert.Equal(new[] { 1, 43 }, XmlSerializationHelper.DeserializeObject<int[]>(xml));
+        }
+
+        [Fact]
+        public void AMissingResourceIsReportedEvenWhereTheEventLogCannotBeWritten()
+        {
+            // Mono writes the event log to files under this folder, which cannot be written.
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:/proc/no-event-log");
+            try
+            {
+                Assert.Throws<CustomException>(() => ResourceLoader.GetCallingAssemblyResourceStream("ArabicBible.Tests", "None.xml"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+            }
         }
 
         [Fact]

@@ -95,6 +95,59 @@ namespace ArabicBible.Tests
         }
 
         [Fact]
+        public void APlainTextFileIsSavedBackAsPlainTextAndACancelledSaveRaisesNoEvent()
+        {
+            string notes = Path.Combine(Path.GetTempPath(), "notes.txt");
+            File.WriteAllText(notes, "In the beginning");
+            try
+            {
+                using (TextEditorControl editor = new TextEditorControl())
+                {
+                    int saves = 0;
+                    editor.FileSaved += (sender, e) => saves++;
+                    editor.LoadFile(notes);
+                    editor.RichTextBox.Text = "In the beginning was the Word";
+                    editor.Save();
+
+                    Assert.Equal("In the beginning was the Word", File.ReadAllText(notes).Trim());
+                    Assert.Equal(1, saves);
+
+                    // Not saving to the loaded file, the save dialog opens; it is cancelled.
+                    editor.SaveToLoadedFile = false;
+                    Timer timer = new Timer { Interval = 300 };
+                    timer.Tick += (sender, e) =>
+                    {
+                        timer.Stop();
+                        Application.OpenForms.Cast<Form>().Last().Close();
+                    };
+                    timer.Start();
+                    editor.Save();
+                    Assert.Equal(1, saves);
+                }
+            }
+            finally
+            {
+                File.Delete(notes);
+            }
+        }
+
+        [Fact]
+        public void AnotherFontKeepsTheSelectionsStyle()
+        {
+            using (TextEditorControl editor = new TextEditorControl())
+            {
+                editor.RichTextBox.Text = "The Word";
+                editor.RichTextBox.SelectAll();
+                editor.RichTextBox.SelectionFont = new Font(editor.RichTextBox.Font, FontStyle.Bold | FontStyle.Italic);
+                typeof(TextEditorControl).GetMethod("tslstFonts_DropDownItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(editor, new object[] { null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Tahoma")) });
+
+                Assert.True(editor.RichTextBox.SelectionFont.Bold);
+                Assert.True(editor.RichTextBox.SelectionFont.Italic);
+            }
+        }
+
+        [Fact]
         public void PrintingPagesTheWholeTextPageByPage()
         {
             using (TextEditorControl editor = new TextEditorControl())

@@ -170,7 +170,11 @@ namespace CYRITRA.Common.Windows
 		public bool ShowColors
 		{
 			get{return this.tscmdColor.Visible;}
-			set{this.tscmdColor.Visible = value;}
+			set
+			{
+				this.tscmdColor.Visible = value;
+				this.UpdateToolbarSeperators();
+			}
 		}
 
 		[Description("Show the undo button or not"), 
@@ -432,12 +436,13 @@ namespace CYRITRA.Common.Windows
 					this.richTextBox1.LoadFile(fileName, RichTextBoxStreamType.PlainText);
 				
 				// The path is recorded only after the load succeeds. A failed load leaves the
-				// previous path and toolbar state unchanged, because the exception is swallowed.
+				// previous path and toolbar state unchanged and tells the user.
 				this._loadedFile = fileName;
 				this.UpdateToolStrip();
 			}
 			catch
 			{
+				MessageBox.Show("Error loading file.");
 			}
 		}
 
@@ -449,7 +454,12 @@ namespace CYRITRA.Common.Windows
 				// exists on disk. Otherwise the save dialog is shown.
 				if(this._saveToLoadedFile && System.IO.File.Exists(this._loadedFile))
 				{
-					this.richTextBox1.SaveFile(this._loadedFile);
+					// The file is written back as it was loaded: ".rtf" as rich text, any other
+					// name as plain text.
+					if(System.IO.Path.GetExtension(this._loadedFile).ToLower().Equals(".rtf"))
+						this.richTextBox1.SaveFile(this._loadedFile);
+					else
+						this.richTextBox1.SaveFile(this._loadedFile, RichTextBoxStreamType.PlainText);
 				}
 				else if(this.saveFileDialog1.ShowDialog() == DialogResult.OK)
 				{
@@ -462,6 +472,11 @@ namespace CYRITRA.Common.Windows
 						else
 							this.richTextBox1.SaveFile(this.saveFileDialog1.FileName, RichTextBoxStreamType.PlainText);
 					}
+				}
+				else
+				{
+					// A cancelled dialog saved nothing, so no FileSaved event is raised.
+					return;
 				}
 
 				// event
@@ -518,13 +533,15 @@ namespace CYRITRA.Common.Windows
 
 		private void AddFontFamilyMenuItems()
 		{
-			InstalledFontCollection fonts = new InstalledFontCollection();
-			foreach(FontFamily family in fonts.Families)
+			using(InstalledFontCollection fonts = new InstalledFontCollection())
 			{
-				// A font is listed only if it is both installed and named in ShouldDisplayFont.
-				// The order follows InstalledFontCollection.
-				if(this.ShouldDisplayFont(family.Name))
-					this.tslstFont.DropDown.Items.Add(family.Name);
+				foreach(FontFamily family in fonts.Families)
+				{
+					// A font is listed only if it is both installed and named in ShouldDisplayFont.
+					// The order follows InstalledFontCollection.
+					if(this.ShouldDisplayFont(family.Name))
+						this.tslstFont.DropDown.Items.Add(family.Name);
+				}
 			}
 		}
 
@@ -661,7 +678,7 @@ namespace CYRITRA.Common.Windows
 			else
 			{
 				richTextBox1.SelectionFont =
-					new Font(e.ClickedItem.Text, richTextBox1.SelectionFont.Size);
+					new Font(e.ClickedItem.Text, richTextBox1.SelectionFont.Size, richTextBox1.SelectionFont.Style);
 			}
 		}
 

@@ -48,8 +48,10 @@ namespace CYRITRA.Common.Helpers.Windows
             {
                 // A container with a caption gets a larger top offset of 20 instead of 10.
                 var top = string.IsNullOrEmpty(containerControl.Text) ? 10 : 20;
-                // Existing children are removed first, so repeated calls replace the options
-                // rather than appending to them.
+                // Existing children are disposed and removed first, so repeated calls replace the
+                // options rather than appending to them.
+                for (int i = containerControl.Controls.Count - 1; i >= 0; i--)
+                    containerControl.Controls[i].Dispose();
                 containerControl.Controls.Clear();
                 Control previous = null;
                 foreach (T item in list)

@@ -65,6 +65,17 @@ namespace CYRITRA.Common.Helpers
             return xmlReader;
         }
 
+        /// <summary>
+        /// Reads the file into a document and closes it; null when the file does not exist.
+        /// </summary>
+        private static XPathDocument GetXPathDocument(string filePath)
+        {
+            using (XmlTextReader xmlReader = GetXmlReader(filePath))
+            {
+                return xmlReader == null ? null : new XPathDocument(xmlReader);
+            }
+        }
+
         public static string GetTransformedXML(string xmlString, string xslFile)
         {
             return GetTransformedXML(xmlString, xslFile, null);
@@ -72,17 +83,17 @@ namespace CYRITRA.Common.Helpers
 
         public static string GetTransformedXML(string xmlString, string xslFile, XsltArgumentList xslArg)
         {
-            return GetTransformedXML(new XPathDocument(new StringReader(xmlString)), new XPathDocument(GetXmlReader(xslFile)), xslArg);
+            return GetTransformedXML(new XPathDocument(new StringReader(xmlString)), GetXPathDocument(xslFile), xslArg);
         }
 
         public static string GetTransformedXML(XmlDocument xmlDocument, string xslFile, XsltArgumentList xslArg)
         {
-            return GetTransformedXML(new XPathDocument(new StringReader(xmlDocument.OuterXml)), new XPathDocument(GetXmlReader(xslFile)), xslArg);
+            return GetTransformedXML(new XPathDocument(new StringReader(xmlDocument.OuterXml)), GetXPathDocument(xslFile), xslArg);
         }
 
         public static string GetTransformedXML(IXPathNavigable xmlDocument, string xslFile, XsltArgumentList xslArg)
         {
-            return GetTransformedXML(xmlDocument, new XPathDocument(GetXmlReader(xslFile)), xslArg);
+            return GetTransformedXML(xmlDocument, GetXPathDocument(xslFile), xslArg);
         }
 
         /// <summary>

@@ -50,9 +50,9 @@ namespace CYRITRA.Common.Helpers
 
             using (MemoryStream memoryStream = new MemoryStream(StringToUTF8ByteArray(xml)))
             {
-                using (XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, Encoding.UTF8))
+                using (XmlTextReader xmlTextReader = new XmlTextReader(memoryStream))
                 {
-                    return (T)xs.Deserialize(memoryStream);
+                    return (T)xs.Deserialize(xmlTextReader);
                 }
             }
         }

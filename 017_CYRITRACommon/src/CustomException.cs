@@ -115,15 +115,21 @@ namespace CYRITRA.Common
 		
 		public virtual void SerializeException()
 		{
-			// Writing assumes the "CYRITRA_Application" source can be used on this machine; a
-			// failure here throws out of the constructor.
-			EventLog eventLog = 
-				new EventLog {
-								Log ="Application", 
-								Source = "CYRITRA_Application"
-							 };
-			eventLog.WriteEntry(FormattedMessage, EventLogEntryType.Error);
-			eventLog.Close();
+			// Where the "CYRITRA_Application" source cannot be used on this machine, the entry is
+			// not written, so the constructor still yields the exception being reported.
+			try
+			{
+				EventLog eventLog = 
+					new EventLog {
+									Log ="Application", 
+									Source = "CYRITRA_Application"
+								 };
+				eventLog.WriteEntry(FormattedMessage, EventLogEntryType.Error);
+				eventLog.Close();
+			}
+			catch (Exception)
+			{
+			}
 		}
 		
 		protected virtual void AssignParameters(string functionName, string message){

@@ -29,7 +29,12 @@ namespace CYRITRA.Common.Encryption
         public string GenerateKey()
         {
             DESCryptoServiceProvider cryptoProvider = (DESCryptoServiceProvider)DES.Create();
-            return Encoding.ASCII.GetString(cryptoProvider.Key);            
+            // Each random byte becomes a printable ASCII character, so the key's ASCII bytes, which
+            // the other methods use, are the key that is returned.
+            byte[] key = cryptoProvider.Key;
+            for (int i = 0; i < key.Length; i++)
+                key[i] = (byte)(33 + key[i] % 94);
+            return Encoding.ASCII.GetString(key);            
         }
 
 
@@ -96,7 +101,7 @@ namespace CYRITRA.Common.Encryption
         {
             FileStream fsInput = null;
             ICryptoTransform decryptor = null;
-            StreamWriter sw = null;
+            FileStream sw = null;
 
             try
             {
@@ -117,8 +122,9 @@ namespace CYRITRA.Common.Encryption
                                                             decryptor,
                                                             CryptoStreamMode.Read);
 
-                sw = new StreamWriter(outputFilename);
-                sw.Write(new StreamReader(cryptStream).ReadToEnd());
+                // The decrypted bytes are copied as they are, so a binary file is not decoded as text.
+                sw = new FileStream(outputFilename, FileMode.Create, FileAccess.Write);
+                cryptStream.CopyTo(sw);
 
                 sw.Flush();
     

@@ -84,7 +84,10 @@ namespace CYRITRA.Common
             // Reads the raw text instead of going through a navigator, because the calling
             // assembly must be captured here; going through another ResourceLoader method would
             // report this library as the caller.
-            return LoadResource(new StreamReader(GetResourceStream(Assembly.GetCallingAssembly(), nameSpace + "." + resourceName)).ReadToEnd());
+            using (StreamReader reader = new StreamReader(GetResourceStream(Assembly.GetCallingAssembly(), nameSpace + "." + resourceName)))
+            {
+                return LoadResource(reader.ReadToEnd());
+            }
         }
 
         public static XmlDocument LoadResource(string xmlResource)
