@@ -49,6 +49,19 @@ namespace ArabicBible.Tests
         }
 
         [Fact]
+        public void ADialogOpensOwnedByTheMainWindow()
+        {
+            using (FormContainer container = ReadTests.StartProgram())
+            using (Form dialog = new Form())
+            {
+                dialog.Shown += (sender, e) => dialog.Close();
+                ApplicationHelper.OpenDialog(dialog, container);
+
+                Assert.Same(container, dialog.Owner);
+            }
+        }
+
+        [Fact]
         public void OptionsSavedWithOKAreKeptAndCancelDiscardsThem()
         {
             try

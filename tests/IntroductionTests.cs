@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using LORVOTRO.ArabicBible.Patterns;
 using LORVOTRO.ArabicBible.Windows;
 using Xunit;
 
@@ -35,6 +36,40 @@ namespace ArabicBible.Tests
                 Application.DoEvents();
                 Assert.DoesNotContain(1, ReadTests.Find<ListBox>(intro, "txtBooks").Items.Cast<LORVOTRO.ArabicBible.Core.IBook>().Select(book => book.Id));
                 Assert.False(ObjectFactory.GetIntroDataSource().BookHasIntro(1));
+                Assert.Null(ObjectFactory.GetIntroDataSource().GetIntroAuthors(ObjectFactory.GetBibleDataSource().GetBook(1, 1), ObjectFactory.GetBibleDataSource().GetLanguage(1)));
+            }
+        }
+
+        [Fact]
+        public void AnIntroductionOpenedInAnotherLanguageTakesThatLanguagesDirection()
+        {
+            using (FormContainer container = ReadTests.StartProgram())
+            {
+                FormIntroduction intro = ObjectFactory.GetIntroForm(new IntroViewArguments(2, 43, ObjectFactory.GetBibleDataSource().GetLanguage(2)));
+                ApplicationHelper.OpenForm(intro, container);
+                Application.DoEvents();
+
+                Assert.Equal("English", intro.SelectedLanguage.Name);
+                Assert.Equal("ltr", ReadTests.Find<WebBrowser>(intro, "introBrowser").Document.Body.GetAttribute("dir"));
+            }
+        }
+
+        [Fact]
+        public void ASelectionWithNoIntroductionKeepsTheWindowAsItWas()
+        {
+            using (FormContainer container = ReadTests.StartProgram())
+            {
+                FormIntroduction intro = ReadTests.Open<FormIntroduction>(container, container.Controller.OpenIntroFrom);
+                string title = ReadTests.Find<Label>(intro, "lblIntroTitle").Text;
+
+                // English is picked while the window is busy, so the Arabic authors stay listed:
+                // the first of them wrote no English introduction.
+                intro.Status = ViewStatus.Busy;
+                ReadTests.Find<GroupBox>(intro, "grpLanguages").Controls.OfType<RadioButton>().Single(language => language.Text.Contains("English")).Checked = true;
+                intro.Status = ViewStatus.Ready;
+                intro.DisplayIntro();
+
+                Assert.Equal(title, ReadTests.Find<Label>(intro, "lblIntroTitle").Text);
             }
         }
     }

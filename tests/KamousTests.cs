@@ -1,5 +1,7 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CYRITRA.Common.Helpers;
 using LORVOTRO.ArabicBible.Windows;
 using Xunit;
 
@@ -18,6 +20,10 @@ namespace ArabicBible.Tests
                 // The first letter's words, sorted, and the first word's description.
                 Assert.Equal(new[] { "أرض", "الله" }, ReadTests.Find<ListBox>(kamous, "lstWords").Items.Cast<object>().Select(word => word.ToString()));
                 Assert.Contains("الأرض التي خلقها الله", browser.Document.Body.InnerText);
+                // The stylesheet is closed once a description is transformed.
+                string xslt = Path.Combine(AppHelper.GetDefaultPath(), "Data/Xslt/Kamous.xslt");
+                AppHelper.GetTransformedXML("<Description/>", xslt);
+                using (new FileStream(xslt, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
 
                 ReadTests.Click(ReadTests.Find<Button>(kamous, "btn_2"));
                 Assert.Equal(new[] { "بدء", "بركة" }, ReadTests.Find<ListBox>(kamous, "lstWords").Items.Cast<object>().Select(word => word.ToString()));
@@ -26,8 +32,23 @@ namespace ArabicBible.Tests
                 ReadTests.Click(ReadTests.Find<Button>(kamous, "btnSearch"));
                 Assert.Equal(new[] { "الله" }, ReadTests.Find<ListBox>(kamous, "lstSearchResult").Items.Cast<object>().Select(word => word.ToString()));
 
-                // The first word of the second letter refers to John 1:1-2.
+                // A bracket is searched as the text it is: nothing is found, as the message says.
+                Timer timer = new Timer { Interval = 300 };
+                timer.Tick += (sender, e) =>
+                {
+                    timer.Stop();
+                    Application.OpenForms.Cast<Form>().Last().Close();
+                };
+                timer.Start();
+                ReadTests.Find<TextBox>(kamous, "txtTextToFind").Text = "(";
+                ReadTests.Click(ReadTests.Find<Button>(kamous, "btnSearch"));
+                Assert.Empty(ReadTests.Find<ListBox>(kamous, "lstSearchResult").Items);
+                ReadTests.Find<TextBox>(kamous, "txtTextToFind").Text = "";
+
+                // The first word of the second letter refers to John 1:1-2, then to John 1:1 alone:
+                // two links, neither inside the other.
                 ReadTests.Click(ReadTests.Find<Button>(kamous, "btn_2"));
+                Assert.Equal(2, browser.Document.GetElementsByTagName("A").Cast<HtmlElement>().Count(link => link.Id == "kamous"));
                 HtmlElement reference = browser.Document.GetElementsByTagName("A").Cast<HtmlElement>().First(link => link.Id == "kamous");
                 reference.RaiseEvent("onclick");
                 Application.DoEvents();

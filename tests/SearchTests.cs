@@ -103,6 +103,33 @@ namespace ArabicBible.Tests
         }
 
         [Fact]
+        public void TextWithANumberThatIsNoReferenceIsSearchedAsText()
+        {
+            Assert.Equal(new[] { "1 1:21" }, Search(3, 3, "whales 3"));
+        }
+
+        [Fact]
+        public void AHitHighlightsTheSearchTextAsItIsWritten()
+        {
+            using (FormContainer container = ReadTests.StartProgram())
+            {
+                // Partial search for one word: "." is no wildcard, so "God," stays as it is.
+                Type(container, 1, 3, "God.");
+                ReadTests.Click(ReadTests.Find<Button>(container, "btnSearch"));
+                FormSearchResult result = container.MdiChildren.OfType<FormSearchResult>().Single();
+                string page = ReadTests.Find<WebBrowser>(result, "searchResultBrowser").Document.Body.InnerText;
+                Assert.Contains("the Word was with God, and", page);
+
+                // Any word, each word on its own.
+                Type(container, 1, 2, "darkness light.");
+                ReadTests.Click(ReadTests.Find<Button>(container, "btnSearch"));
+                result = container.MdiChildren.OfType<FormSearchResult>().Last();
+                page = ReadTests.Find<WebBrowser>(result, "searchResultBrowser").Document.Body.InnerText;
+                Assert.Contains("God saw the light, that it was good", page);
+            }
+        }
+
+        [Fact]
         public void TypingShowsSuggestionsAndPickingOneSearchesIt()
         {
             using (FormContainer container = ReadTests.StartProgram())

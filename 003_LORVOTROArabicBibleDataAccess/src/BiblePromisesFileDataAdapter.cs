@@ -33,7 +33,10 @@ namespace LORVOTRO.ArabicBible.DataAccess
                 // With no resolver, external entities and DTDs referenced by the file are not
                 // fetched while loading.
                 x.XmlResolver = null;
-                x.LoadXml(sr.ReadToEnd());
+                using (sr)
+                {
+                    x.LoadXml(sr.ReadToEnd());
+                }
                 foreach (XmlNode nodePromise in x.SelectNodes("//Promise"))
                 {
                     // A missing attribute throws NullReferenceException and a non-numeric one
@@ -59,7 +62,10 @@ namespace LORVOTRO.ArabicBible.DataAccess
                 promisesVerses = new List<IPromiseVerse>();
                 XmlDocument x = new XmlDocument();
                 x.XmlResolver = null;
-                x.LoadXml(sr.ReadToEnd());
+                using (sr)
+                {
+                    x.LoadXml(sr.ReadToEnd());
+                }
                 // "//PromiseVerse" matches at any depth, so nesting in the file does not matter;
                 // document order is kept in the list.
                 foreach (XmlNode nodePromiseVerse in x.SelectNodes("//PromiseVerse"))

@@ -20,10 +20,12 @@ namespace LORVOTRO.ArabicBible.DataAccess
             int startVerse;
             int endVerse;
             // A query that parses as a reference, such as "book chapter[:verse[-verse]]", goes to
-            // a direct lookup. Anything else is treated as free-text search.
+            // a direct lookup; when its book or chapter is not found, it is searched as text.
+            // Anything else is treated as free-text search.
             if (ApplyRegEx(out book, out chapter, out startVerse, out endVerse, textToFind))
             {
-                return GetConsecutiveVerses(version, book, chapter, startVerse, endVerse);
+                return GetConsecutiveVerses(version, book, chapter, startVerse, endVerse)
+                    ?? SearchVerses(version, bookType, textToFind, searchType);
             }
             else
             {

@@ -160,6 +160,8 @@ namespace LORVOTRO.ArabicBible.Patterns
             if (_view.InitialArguments != null)
             {
                 _view.SelectedLanguage = _view.InitialArguments.Language;
+                // The change handler skips while Busy, so the language's own items are set here.
+                _view.SetLanguageSpecificItems();
             }
 
             ProcessAuthors();

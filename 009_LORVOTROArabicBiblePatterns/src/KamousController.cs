@@ -148,8 +148,8 @@ namespace LORVOTRO.ArabicBible.Patterns
 
         /// <summary>
         /// Matches on whole words after diacritics are removed from each section, ignoring case.
-        /// The search text is inserted into the pattern as-is, so regex metacharacters in it act as
-        /// pattern syntax. For example, "a.b" also matches "axb".
+        /// The search text is escaped, so it is matched as the text it is: "a.b" does not match
+        /// "axb".
         /// </summary>
         private bool IsMatchingWord(string textToFind, IKamousWord word)
         {
@@ -157,7 +157,7 @@ namespace LORVOTRO.ArabicBible.Patterns
             {
                 if (Regex.IsMatch(
                     AppHelper.RemoveDiacritics(match.InnerXml), 
-                    @"\b" + textToFind.Trim() + @"\b",
+                    @"\b" + Regex.Escape(textToFind.Trim()) + @"\b",
                     RegexOptions.IgnoreCase) == true)
                 {
                     return true;

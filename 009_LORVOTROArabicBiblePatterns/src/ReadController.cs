@@ -234,7 +234,7 @@ namespace LORVOTRO.ArabicBible.Patterns
             {
                 foreach (IBibleVersion iBibleVersion in _view.TBVSelecter.SelectedVersions)
                 {
-                    if (_introDataSource.BookHasIntro(iBibleVersion.LanguageId, _view.TBVSelecter.SelectedBookId))
+                    if (_introDataSource.BookHasIntro(iBibleVersion.LanguageId, bookId))
                     {
                         return true;
                     }

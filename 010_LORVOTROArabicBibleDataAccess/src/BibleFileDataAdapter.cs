@@ -61,7 +61,10 @@ namespace LORVOTRO.ArabicBible.DataAccess
                 // parsing never fetches anything beyond the file's own text. Each getter sets this
                 // before loading.
                 documentLanguages.XmlResolver = null;
-                documentLanguages.LoadXml(sr.ReadToEnd());
+                using (sr)
+                {
+                    documentLanguages.LoadXml(sr.ReadToEnd());
+                }
                 // "//Language" matches Language elements at any depth, in document order. Nesting
                 // in the file does not change which records load, and the list keeps the file's
                 // order.
@@ -97,7 +100,10 @@ namespace LORVOTRO.ArabicBible.DataAccess
 
                 XmlDocument documentTestaments = new XmlDocument();
                 documentTestaments.XmlResolver = null;
-                documentTestaments.LoadXml(sr.ReadToEnd());
+                using (sr)
+                {
+                    documentTestaments.LoadXml(sr.ReadToEnd());
+                }
                 XmlNodeList nodeTestaments = documentTestaments.SelectNodes("//Testament");
                 foreach(XmlNode nodeTestament in nodeTestaments)
                 {
@@ -127,7 +133,10 @@ namespace LORVOTRO.ArabicBible.DataAccess
 
                 XmlDocument documentVersions = new XmlDocument();
                 documentVersions.XmlResolver = null;
-                documentVersions.LoadXml(sr.ReadToEnd());
+                using (sr)
+                {
+                    documentVersions.LoadXml(sr.ReadToEnd());
+                }
                 XmlNodeList nodeVersions = documentVersions.SelectNodes("//Version");
                 foreach(XmlNode nodeVersion in nodeVersions)
                 {
@@ -160,7 +169,10 @@ namespace LORVOTRO.ArabicBible.DataAccess
 
                 XmlDocument documentBooks = new XmlDocument();
                 documentBooks.XmlResolver = null;
-                documentBooks.LoadXml(sr.ReadToEnd());
+                using (sr)
+                {
+                    documentBooks.LoadXml(sr.ReadToEnd());
+                }
                 XmlNodeList nodeBooks = documentBooks.SelectNodes("//Book");
                 foreach(XmlNode nodeBook in nodeBooks)
                 {
@@ -205,7 +217,10 @@ namespace LORVOTRO.ArabicBible.DataAccess
 
                 XmlDocument documentBookTypes = new XmlDocument();
                 documentBookTypes.XmlResolver = null;
-                documentBookTypes.LoadXml(sr.ReadToEnd());
+                using (sr)
+                {
+                    documentBookTypes.LoadXml(sr.ReadToEnd());
+                }
                 XmlNodeList nodeBookTypes = documentBookTypes.SelectNodes("//BookType");
                 foreach(XmlNode nodeBookType in nodeBookTypes)
                 {
@@ -237,7 +252,10 @@ namespace LORVOTRO.ArabicBible.DataAccess
 
                 XmlDocument documentAuthors = new XmlDocument();
                 documentAuthors.XmlResolver = null;
-                documentAuthors.LoadXml(sr.ReadToEnd());
+                using (sr)
+                {
+                    documentAuthors.LoadXml(sr.ReadToEnd());
+                }
                 XmlNodeList nodeAuthors = documentAuthors.SelectNodes("//Author");
                 foreach(XmlNode nodeAuthor in nodeAuthors)
                 {
@@ -269,7 +287,10 @@ namespace LORVOTRO.ArabicBible.DataAccess
 
                 XmlDocument documentPublishers = new XmlDocument();
                 documentPublishers.XmlResolver = null;
-                documentPublishers.LoadXml(sr.ReadToEnd());
+                using (sr)
+                {
+                    documentPublishers.LoadXml(sr.ReadToEnd());
+                }
                 XmlNodeList nodePublishers = documentPublishers.SelectNodes("//Publisher");
                 foreach(XmlNode nodePublisher in nodePublishers)
                 {
@@ -300,24 +321,27 @@ namespace LORVOTRO.ArabicBible.DataAccess
             {
                 listNarrations = new List<INarrationRecord>();
 
-                string line = string.Empty;
-                while((line = sr.ReadLine()) != null)
+                using (sr)
                 {
-                    // Every line must split into at least six fields: four integers followed by
-                    // two strings. A shorter line, including an empty one, throws
-                    // IndexOutOfRangeException. Fields after the sixth are dropped, so a text
-                    // value that contains the delimiter loses its later parts.
-                    var values = line.Split(_columnDelimiter);
-                    // Fields 0 to 3 go through int.Parse. Any non-numeric value stops the whole
-                    // read with a FormatException.
-                    listNarrations.Add(new NarrationRecord(
-                        int.Parse(values[0]),
-                        int.Parse(values[1]),
-                        int.Parse(values[2]),
-                        int.Parse(values[3]),
-                        values[4],
-                        values[5])
-                        );
+                    string line = string.Empty;
+                    while((line = sr.ReadLine()) != null)
+                    {
+                        // Every line must split into at least six fields: four integers followed by
+                        // two strings. A shorter line, including an empty one, throws
+                        // IndexOutOfRangeException. Fields after the sixth are dropped, so a text
+                        // value that contains the delimiter loses its later parts.
+                        var values = line.Split(_columnDelimiter);
+                        // Fields 0 to 3 go through int.Parse. Any non-numeric value stops the whole
+                        // read with a FormatException.
+                        listNarrations.Add(new NarrationRecord(
+                            int.Parse(values[0]),
+                            int.Parse(values[1]),
+                            int.Parse(values[2]),
+                            int.Parse(values[3]),
+                            values[4],
+                            values[5])
+                            );
+                    }
                 }
             }
             return listNarrations;

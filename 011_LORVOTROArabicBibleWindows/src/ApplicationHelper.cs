@@ -94,8 +94,8 @@ namespace LORVOTRO.ArabicBible.Windows
 
         public static void OpenDialog(Form childForm, Form parentForm)
         {
-            childForm.MdiParent = parentForm;
-            childForm.ShowDialog();
+            // A modal dialog cannot be an MDI child, so the parent owns it instead.
+            childForm.ShowDialog(parentForm);
         }
 
         #endregion

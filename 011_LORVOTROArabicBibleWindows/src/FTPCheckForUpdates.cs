@@ -94,6 +94,11 @@ namespace LORVOTRO.ArabicBible.Windows
 									}
 								}
 							}
+							else
+							{
+								// The folder could not be opened on the server.
+								ftpDataFolder.Status = FTPCheckForUpdates.UpdateStatus.Errored;
+							}
 						}
 					}
 				}

@@ -130,7 +130,9 @@ namespace LORVOTRO.ArabicBible.Windows
             Application.DoEvents();
             string xslPath = Path.Combine(Path.Combine(WinAppHelper.GetMainPath(), _configAdapter.GetConfigEntry("Global","Paths","xslTransformsFolder")), _configAdapter.GetConfigEntry("Global","FileNames","introductionXSLTransform"));
             XPathNavigator navIntro = _controller.GetIntroduction();
-            ShowTitle(navIntro);
+            // Without an introduction for the selection there is no title to read.
+            if (navIntro != null)
+                ShowTitle(navIntro);
             
             // ShowTitle has already run on navIntro, so the title label is updated even when there
             // is no body; the previous "Processing Intro" text then stays in the browser.

@@ -162,10 +162,10 @@ namespace LORVOTRO.ArabicBible.Windows
                 if (!string.IsNullOrEmpty(txtTextToFind.Text.Trim()))
                 {
                     // Runs after MakeHyperlinks so the reference pattern never sees the span
-                    // markup. The term is escaped for the pattern, and "$" is doubled because
-                    // Regex.Replace treats it as a substitution marker. The highlighted text takes
-                    // the typed casing, not the casing in the entry.
-                    html = Regex.Replace(html, @"\b" + Regex.Escape(txtTextToFind.Text) + @"\b", @"<span class='highlightKamousLetter'>" + txtTextToFind.Text.Replace("$", "$$") + "</span>", RegexOptions.IgnoreCase);
+                    // markup. The term is escaped for the pattern, and tags are matched first and
+                    // kept as they are, so the term is never highlighted inside the links' markup.
+                    // The highlighted text takes the typed casing, not the casing in the entry.
+                    html = Regex.Replace(html, @"<[^>]*>|\b" + Regex.Escape(txtTextToFind.Text) + @"\b", match => match.Value.StartsWith("<") ? match.Value : @"<span class='highlightKamousLetter'>" + txtTextToFind.Text + "</span>", RegexOptions.IgnoreCase);
                 }                    
 
                 ApplicationHelper.WriteToBrowser(kamousBrowser.Document, html);
@@ -397,9 +397,8 @@ namespace LORVOTRO.ArabicBible.Windows
             {
                 foreach (Match m in matches)
                 {
-                    // Each distinct reference is handled once, because FormatHref replaces every
-                    // occurrence at once and a second pass would wrap the anchor again. The value
-                    // is recorded even when it produced no link.
+                    // Each distinct reference is handled once, because FormatHref links every
+                    // occurrence at once. The value is recorded even when it produced no link.
                     if (!(results.Contains(m.Value)))
                     {
                         this.ParseBookChapterVerse(m.Value, books, ref lastBookAbbr, out bookAbbr, out chapterVerse);
@@ -410,7 +409,7 @@ namespace LORVOTRO.ArabicBible.Windows
 
                             if (book != null)
                             {
-                                htmlDescription = FormatHref(htmlDescription, m.Value, chapterVerse, book);
+                                htmlDescription = FormatHref(htmlDescription, m.Value, chapterVerse, book, regularExp);
                             }
                         }
                     }
@@ -419,7 +418,7 @@ namespace LORVOTRO.ArabicBible.Windows
             }
         }
 
-        private string FormatHref(string htmlDescription, string matchValue, string chapterVerse, IBook book)
+        private string FormatHref(string htmlDescription, string matchValue, string chapterVerse, IBook book, Regex references)
         {
             string[] arrVchapterVerse = chapterVerse.Split(':');
 
@@ -427,7 +426,9 @@ namespace LORVOTRO.ArabicBible.Windows
             // the link text keeps the whole match.
             string href = string.Format("<a id='kamous' class='kamousAr' href='None' versionId='{0}' testamentId='{1}' bookId='{2}' chapterNumber='{3}' verseNumber='{4}'>{5}</a>", book.Version.Id, book.Testament.Id, book.Id, arrVchapterVerse[0], arrVchapterVerse[1], matchValue);
 
-            htmlDescription = htmlDescription.Replace(matchValue, href);
+            // Only whole references equal to the match are linked, so a reference that is a part of
+            // a longer one, or of a link made before, is left as it is.
+            htmlDescription = references.Replace(htmlDescription, reference => reference.Value == matchValue ? href : reference.Value);
 
             return htmlDescription;
         }

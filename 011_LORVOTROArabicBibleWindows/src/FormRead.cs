@@ -221,17 +221,20 @@ namespace LORVOTRO.ArabicBible.Windows
 			if (string.IsNullOrEmpty(fileName.Trim()))
 			{
 				// not authorized
-				string content = new StreamReader(
-					CYRITRA.Common.ResourceLoader.GetCallingAssemblyResourceStream("LORVOTRO.ArabicBible.Windows", "PermissionError.rtf")).ReadToEnd();
-				textEditorControl1.RichTextBox.Rtf = content;
+				using (StreamReader reader = new StreamReader(
+					CYRITRA.Common.ResourceLoader.GetCallingAssemblyResourceStream("LORVOTRO.ArabicBible.Windows", "PermissionError.rtf")))
+				{
+					textEditorControl1.RichTextBox.Rtf = reader.ReadToEnd();
+				}
 				textEditorControl1.Enabled = false;
 				ShowHideStudyNotes(true);
 			}
 			else
 			{
-				_noteTextChanged = false;
 				textEditorControl1.Enabled = true;
 				LoadRichTextBoxFile(fileName);
+				// Reset after the load, which raises TextChanged.
+				_noteTextChanged = false;
 				// The notes pane is hidden when the loaded file has no text, and opened when it
 				// does.
 				ShowHideStudyNotes(string.IsNullOrEmpty(textEditorControl1.RichTextBox.Text.Trim()));
@@ -250,8 +253,8 @@ namespace LORVOTRO.ArabicBible.Windows
 			// leave local edits alone.
 			if (fileName == textEditorControl1.LoadedFile)
 			{
-				_noteTextChanged = false;
 				LoadRichTextBoxFile(fileName);
+				_noteTextChanged = false;
 			}
 		}
 
@@ -423,6 +426,12 @@ namespace LORVOTRO.ArabicBible.Windows
 					sb.Append("<tr>");
 					foreach (IChapter versionSpecificChapter in chapterList)
 					{
+						// A version that lacks this verse gets an empty cell.
+						if (versionSpecificChapter.VerseCollection[verseIndex] == null)
+						{
+							sb.Append("<td></td>");
+							continue;
+						}
 						verse = versionSpecificChapter.VerseCollection[verseIndex];
 						string language = versionSpecificChapter.Book.Version.Language.Name.ToLower();
 						string textDir = versionSpecificChapter.Book.Version.Language.Direction.HTMLDirection;
@@ -517,7 +526,8 @@ namespace LORVOTRO.ArabicBible.Windows
 		{
 			foreach (IChapter versionSpecificChapter in chapterList)
 			{
-				if (!string.IsNullOrWhiteSpace(versionSpecificChapter.VerseCollection[index].Title))
+				if (versionSpecificChapter.VerseCollection[index] != null &&
+					!string.IsNullOrWhiteSpace(versionSpecificChapter.VerseCollection[index].Title))
 					return true;
 			}
 			return false;
@@ -1072,8 +1082,13 @@ namespace LORVOTRO.ArabicBible.Windows
 
 		private void btnChapterSummary_Click(object sender, EventArgs e)
 		{
-			// The strip is cleared first so repeated clicks never stack close images. A new close
-			// image is added only when the panel ends up expanded.
+			// The strip is cleared first so repeated clicks never stack close images; the images
+			// removed are released. A new close image is added only when the panel ends up expanded.
+			while (pnlSummaryTop.Controls.Count > 0)
+			{
+				((PictureBox)pnlSummaryTop.Controls[0]).Image.Dispose();
+				pnlSummaryTop.Controls[0].Dispose();
+			}
 			pnlSummaryTop.Controls.Clear();
 			if (_canShowChapterSummary)
 			{
@@ -1217,6 +1232,9 @@ namespace LORVOTRO.ArabicBible.Windows
 
 		private void pnlOpenClose_Paint(object sender, PaintEventArgs e)
 		{
+			// The arrow shown before is released with its file.
+			if (this.picOpenClose.Image != null)
+				this.picOpenClose.Image.Dispose();
 			if (this.showCloseArrow)
 			{
 				this.picOpenClose.Image = Image.FromFile(

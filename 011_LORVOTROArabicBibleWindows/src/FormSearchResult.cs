@@ -132,9 +132,12 @@ namespace LORVOTRO.ArabicBible.Windows
             _textToFind = textToFind.Trim();
             _searchType = searchType;
 
-            // This is called directly rather than from DocumentCompleted. ViewLoaded is raised
-            // only if the browser already has a document after navigating to about:blank.
-            InitializeResultDocument(searchResultBrowser, null);
+            // When the navigation to about:blank has not completed yet, there is no document to
+            // write into: the page is then set up, and ViewLoaded raised, once it completes.
+            if (searchResultBrowser.Document == null)
+                searchResultBrowser.DocumentCompleted += InitializeResultDocument;
+            else
+                InitializeResultDocument(searchResultBrowser, null);
 
         }
         #endregion
@@ -263,11 +266,10 @@ namespace LORVOTRO.ArabicBible.Windows
                             {
                                 string wrd = word.Trim();
                                 // Words of 3 characters or fewer are not highlighted. The word is
-                                // inserted into the pattern unescaped, so regex metacharacters in
-                                // it change what matches.
+                                // escaped, so it is matched as the text it is.
                                 if (!string.IsNullOrEmpty(wrd) && wrd.Length > 3)
                                 {
-                                    string pattern = @"(^|\b)" + wrd + @"(\b|\W{1}|$)";
+                                    string pattern = @"(^|\b)" + Regex.Escape(wrd) + @"(\b|\W{1}|$)";
                                     narration
                                       = Regex.Replace(narration, pattern,
                                         "<span class='highlightedSearchVerse'>" + wrd + "</span>",
@@ -277,18 +279,17 @@ namespace LORVOTRO.ArabicBible.Windows
                         }
                         else
                         {
-                            // The search text is used directly as a regex pattern and as the
+                            // The search text is escaped for the pattern and used as the
                             // replacement text. Each match is therefore replaced by the typed text
-                            // rather than the verse's own casing, and regex special characters are
-                            // not escaped.
-                            narration = Regex.Replace(narration, _textToFind,
+                            // rather than the verse's own casing.
+                            narration = Regex.Replace(narration, Regex.Escape(_textToFind),
                                 "<span class='highlightedSearchVerse'>" + _textToFind + "</span>",
                                 RegexOptions.IgnoreCase);
                         }
                     }
                     else
                     {
-                        narration = Regex.Replace(narration, _textToFind,
+                        narration = Regex.Replace(narration, Regex.Escape(_textToFind),
                             "<span class='highlightedSearchVerse'>" + _textToFind + "</span>",
                             RegexOptions.IgnoreCase);
                     }
@@ -334,8 +335,9 @@ namespace LORVOTRO.ArabicBible.Windows
                 pages % colCount == 0 ?
                 (pages / colCount) : (pages / colCount) + 1;
             pnlPages.Height = rowCount * pageHeight + hGap * (rowCount + 2);
-            // The panel height is capped at 400 pixels. Rows past that cap are reachable only
-            // through AutoScroll, which is enabled only above 120 pages.
+            // The panel height is capped at 400 pixels. Rows past that cap are reachable through
+            // AutoScroll, which is turned on whenever the cap cuts the panel.
+            pnlPages.AutoScroll |= pnlPages.Height > 400;
             pnlPages.Height = Math.Min(400, pnlPages.Height);
             grpSearchPages.Height = pnlPages.Height + rowMax;
             int[,] list = new int[rowCount, colCount];
@@ -420,6 +422,8 @@ namespace LORVOTRO.ArabicBible.Windows
         #region Supportive Members
         private void InitializeResultDocument(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
+            // The page is set up once; later loads keep what was written.
+            searchResultBrowser.DocumentCompleted -= InitializeResultDocument;
             if (searchResultBrowser.Document != null)
             {
                 searchResultBrowser.Document.Write(ApplicationHelper.GetDefaultHtml(_configAdapter));

@@ -74,18 +74,20 @@ namespace LORVOTRO.ArabicBible.Windows
             // nothing can be typed or saved over that message.
             if (string.IsNullOrEmpty(fileName))
             {
-                string message = new StreamReader(ResourceLoader.GetCallingAssemblyResourceStream(
-                    typeof(FormStudy).Namespace, "PermissionError.rtf")).ReadToEnd();
-                textEditorControl1.RichTextBox.Rtf = message;
+                using (StreamReader reader = new StreamReader(ResourceLoader.GetCallingAssemblyResourceStream(
+                    typeof(FormStudy).Namespace, "PermissionError.rtf")))
+                {
+                    textEditorControl1.RichTextBox.Rtf = reader.ReadToEnd();
+                }
                 textEditorControl1.Enabled = false;
                 return;
             }
 
-            // Cleared before LoadFile so the change flag reflects edits made after loading, not
-            // the load itself.
-            _noteTextChanged = false;
+            // Cleared after LoadFile so the change flag reflects edits made after loading, not
+            // the load itself, which raises TextChanged.
             textEditorControl1.Enabled = true;
             textEditorControl1.LoadFile(fileName);
+            _noteTextChanged = false;
             textEditorControl1.RichTextBox.Focus();
         }
 

@@ -74,6 +74,15 @@ namespace LORVOTRO.ArabicBible.Windows {
 				ftp                     = this.Connect();
                 if (ftp != null) {
                     foreach (FTPDataFolder item in lstAvailableUpdates.CheckedItems) {
+                        //Cancel stops before the next folder
+                        if (_cancel) {
+                            break;
+                        }
+
+                        //Each folder reports its own counts
+                        _serverHasFiles         = false;
+                        _downloadedFileCount    = 0;
+
                         //If audio folder is selected we wanto to inform the user tha the files are large.
                         if (item.FolderName == "Audio" &&
                             MessageBox.Show("Audio files are very large and will take a while to download.\r\nAre you sure you would like to continue?", 
@@ -144,6 +153,9 @@ namespace LORVOTRO.ArabicBible.Windows {
                 tree.LoadXml(folderTree);
               
                 foreach (XmlNode folder in tree.SelectNodes("//dir")) {
+                    if (_cancel) {
+                        break;
+                    }
                     string folderPath = string.Empty;
                     this.GetFullPath(folder, ref folderPath);
 
@@ -200,6 +212,9 @@ namespace LORVOTRO.ArabicBible.Windows {
 
                 for ( int i = 0; i <= (numberOfFiles - 1); i++ ) {
                     Application.DoEvents();
+                    if (_cancel) {
+                        return;
+                    }
                     if ( ! ( ftp.GetIsDirectory(i)) ) {
 
                         //Set this so we don't detect inccorectly that there are no files at all.
@@ -250,7 +265,10 @@ namespace LORVOTRO.ArabicBible.Windows {
                 UpdateStatus(ftp.LastErrorText);
 			}
 
-           _downloadedFileCount++;
+            //Only a file that arrived counts as downloaded
+            if (ret) {
+                _downloadedFileCount++;
+            }
                 
 			return ret;
 		}

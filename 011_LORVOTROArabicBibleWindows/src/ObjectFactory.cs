@@ -33,7 +33,9 @@ namespace LORVOTRO.ArabicBible.Windows {
         }
 
         public static XPathNavigator GetConfigNavigator() {
-            return new XPathDocument(new StreamReader(Path.Combine(WinAppHelper.GetMainPath(), "Data/Config/AppData.config"))).CreateNavigator();
+            using (StreamReader reader = new StreamReader(Path.Combine(WinAppHelper.GetMainPath(), "Data/Config/AppData.config"))) {
+                return new XPathDocument(reader).CreateNavigator();
+            }
         }
 
         public static IObjectFactoryInfo GetOjectFactoryInfo() {

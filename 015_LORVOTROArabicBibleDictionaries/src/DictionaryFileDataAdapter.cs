@@ -66,7 +66,10 @@ namespace LORVOTRO.ArabicBible.Dictionaries
                     // Clearing the resolver stops the document from fetching external DTDs or
                     // entities while loading.
                     xmlDocument.XmlResolver = null;
-                    xmlDocument.LoadXml(streamReader.ReadToEnd());
+                    using (streamReader)
+                    {
+                        xmlDocument.LoadXml(streamReader.ReadToEnd());
+                    }
                     // Every Word element at any depth becomes one record, in document order; a
                     // file with no Word elements yields an empty list, not null.
                     XmlNodeList wordsNodeList = xmlDocument.SelectNodes("//Word");

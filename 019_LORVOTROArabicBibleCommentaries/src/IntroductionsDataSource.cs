@@ -77,8 +77,11 @@ namespace LORVOTRO.ArabicBible.Commentaries
             }
 
             XPathDocument intro = GetIntroduction(bookId);
-            // A null document from GetIntroduction throws here, unlike BookHasIntro(int, int),
-            // which returns false for it.
+            // A book with no introduction has no languages.
+            if (intro == null)
+            {
+                return null;
+            }
             XPathNavigator intros = intro.CreateNavigator();
 
             XPathNodeIterator languageNodes = intros.Select("//introduction");
@@ -115,6 +118,11 @@ namespace LORVOTRO.ArabicBible.Commentaries
         {
             List<IAuthor> authors = null;
             XPathDocument intro = GetIntroduction(bookId);
+            // A book with no introduction has no authors.
+            if (intro == null)
+            {
+                return null;
+            }
             XPathNavigator intros = intro.CreateNavigator();
 
             XPathNodeIterator authorNodes = intros.Select("//introduction");
