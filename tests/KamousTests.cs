@@ -33,13 +33,7 @@ namespace ArabicBible.Tests
                 Assert.Equal(new[] { "الله" }, ReadTests.Find<ListBox>(kamous, "lstSearchResult").Items.Cast<object>().Select(word => word.ToString()));
 
                 // A bracket is searched as the text it is: nothing is found, as the message says.
-                Timer timer = new Timer { Interval = 300 };
-                timer.Tick += (sender, e) =>
-                {
-                    timer.Stop();
-                    Application.OpenForms.Cast<Form>().Last().Close();
-                };
-                timer.Start();
+                ReadTests.CloseTheNextDialog();
                 ReadTests.Find<TextBox>(kamous, "txtTextToFind").Text = "(";
                 ReadTests.Click(ReadTests.Find<Button>(kamous, "btnSearch"));
                 Assert.Empty(ReadTests.Find<ListBox>(kamous, "lstSearchResult").Items);

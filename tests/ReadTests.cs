@@ -53,6 +53,20 @@ namespace ArabicBible.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Closes the dialog that the next step opens, as the user closes it.
+        /// </summary>
+        internal static void CloseTheNextDialog()
+        {
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                Application.OpenForms.Cast<Form>().Last().Close();
+            };
+            timer.Start();
+        }
+
         internal static string Page(FormRead read)
         {
             return Find<WebBrowser>(read, "readBrowser").Document.Body.InnerHtml;

@@ -114,13 +114,7 @@ namespace ArabicBible.Tests
 
                     // Not saving to the loaded file, the save dialog opens; it is cancelled.
                     editor.SaveToLoadedFile = false;
-                    Timer timer = new Timer { Interval = 300 };
-                    timer.Tick += (sender, e) =>
-                    {
-                        timer.Stop();
-                        Application.OpenForms.Cast<Form>().Last().Close();
-                    };
-                    timer.Start();
+                    ReadTests.CloseTheNextDialog();
                     editor.Save();
                     Assert.Equal(1, saves);
                 }
