@@ -108,24 +108,26 @@ namespace ArabicBible.Tests
             Assert.Equal(new[] { "1 1:21" }, Search(3, 3, "whales 3"));
         }
 
+        /// <summary>
+        /// Searches the English version as the search bar does and returns the new result page's text.
+        /// </summary>
+        private static string SearchResultText(FormContainer container, int searchTypeIndex, string text)
+        {
+            Type(container, 1, searchTypeIndex, text);
+            ReadTests.Click(ReadTests.Find<Button>(container, "btnSearch"));
+            FormSearchResult result = container.MdiChildren.OfType<FormSearchResult>().Last();
+            return ReadTests.Find<WebBrowser>(result, "searchResultBrowser").Document.Body.InnerText;
+        }
+
         [Fact]
         public void AHitHighlightsTheSearchTextAsItIsWritten()
         {
             using (FormContainer container = ReadTests.StartProgram())
             {
                 // Partial search for one word: "." is no wildcard, so "God," stays as it is.
-                Type(container, 1, 3, "God.");
-                ReadTests.Click(ReadTests.Find<Button>(container, "btnSearch"));
-                FormSearchResult result = container.MdiChildren.OfType<FormSearchResult>().Single();
-                string page = ReadTests.Find<WebBrowser>(result, "searchResultBrowser").Document.Body.InnerText;
-                Assert.Contains("the Word was with God, and", page);
-
+                Assert.Contains("the Word was with God, and", SearchResultText(container, 3, "God."));
                 // Any word, each word on its own.
-                Type(container, 1, 2, "darkness light.");
-                ReadTests.Click(ReadTests.Find<Button>(container, "btnSearch"));
-                result = container.MdiChildren.OfType<FormSearchResult>().Last();
-                page = ReadTests.Find<WebBrowser>(result, "searchResultBrowser").Document.Body.InnerText;
-                Assert.Contains("God saw the light, that it was good", page);
+                Assert.Contains("God saw the light, that it was good", SearchResultText(container, 2, "darkness light."));
             }
         }
 
